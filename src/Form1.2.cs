@@ -55,6 +55,9 @@ namespace HandSelection
 			/// Holds one suit character per slot. Players_s.SuitsBid holds one of these per suit.
 			/// </summary>
 			public char Suit; // bid to the other side during the first round of bidding
+			public bool Bid;
+			public bool Implied;
+			public bool FirstToBid;
 		}
 
 		/// <summary>
@@ -77,6 +80,13 @@ namespace HandSelection
 			public bool ReplayDouble_2;
 			public bool ReplayOpenersHandBid_2;
 			public bool ReplayDirectSeatBid_2;
+			public bool FirstToBidNT;
+			public bool ThisHandHasBid;
+			public bool ThisHandHasBidASuit;
+			public bool MakeMichaelsBidForSpades;
+			public bool MakeMichaelsBidForHearts;
+			public SuitBid_e LastBidSuit;
+			public string LastBid;
 		};
 
 		/// <summary>

@@ -151,7 +151,8 @@ namespace HandSelection
             this.FilterByHCPToolStripMenuItem,
             this.OtherCommonCases,
             this.FixContractBasedOnBidding,
-            this.CountRowsToolStripMenuItem});
+            this.CountRowsToolStripMenuItem,
+            this.InverseToolStripMenuItem});
             this.DeleteToolStripMenuItem.Font = new System.Drawing.Font("Arial Narrow", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.DeleteToolStripMenuItem.Name = "DeleteToolStripMenuItem";
             this.DeleteToolStripMenuItem.Size = new System.Drawing.Size(155, 24);
@@ -443,7 +444,7 @@ namespace HandSelection
             this.Controls.Add(this.RaysMenuStrip);
             this.Font = new System.Drawing.Font("Arial", 11F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
-            this.MainMenuStrip = this.MainMenuStrip;
+            this.MainMenuStrip = this.RaysMenuStrip;
             this.Margin = new System.Windows.Forms.Padding(4);
             this.Name = "Form1";
             this.Text = "Program For Dana";
@@ -472,29 +473,6 @@ namespace HandSelection
         {
             ExtraCriteria = 5
         };
-        struct ExtraCriteria_s
-        {
-            public ComboBox ColumnNameComboBox;
-            public string SelectedColumnNameString;
-            public string Value1String;
-            public string Value2String;
-            public ComboBox Value1ComboBox;
-            public ComboBox Value2ComboBox;
-            public Label NameLabel;
-            public Label OrLabel;
-            public bool Use;
-        };
-        struct Players_s
-        {
-            public SuitsBid_s[] SuitsBid;
-            public bool FirstToBidNT;
-            public bool ThisHandHasBid;
-            public bool ThisHandHasBidASuit;
-            public bool MakeMichaelsBidForSpades;
-            public bool MakeMichaelsBidForHearts;
-            public SuitBid_e LastBidSuit;
-            public string LastBid;
-        };
         /// <summary>
         /// Suits run 0 to 3 in rank order, so comparing values ranks suits; calls naming no suit
         /// are negative, outside that range.
@@ -504,11 +482,19 @@ namespace HandSelection
             Spades = 3, Hearts = 2, Diamonds = 1, Clubs = 0,
             NoTrump = -1, Double = -2, Pass = -4, Redouble = -3, Undefined = 14
         };
-        struct SuitsBid_s
+        /// <summary>
+        /// The seats of the auction, counted from the opening bidder; Count sizes Players.
+        /// </summary>
+        enum Player_s
         {
-            public bool Bid;
-            public bool Implied;
-            public bool FirstToBid;
-        }
+            Opener, DirectSeat, Responder, FourthHand, Count
+        };
+        /// <summary>
+        /// The suits in the order of Suits ("SHDC"); Count sizes SuitsBid.
+        /// </summary>
+        enum Suit_s
+        {
+            Spades, Hearts, Diamonds, Clubs, Count
+        };
     }
 }
