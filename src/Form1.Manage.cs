@@ -156,6 +156,21 @@ namespace HandSelection
 
 		void FixContractBasedOnBiddingClick( object sender, EventArgs e )
 		{
+			int Row, Fixed = 0;
+
+			if ( !FileIsLoaded() )
+				return;
+			for ( Row = 0; Row < CSVData.Rows.Count && CSVData.Columns.Contains( ContractColumnName ); Row++ )
+			{
+				if ( ReadAuction( Row ) && AuctionContract() != Cell( Row, ContractColumnName ) )
+				{
+					CSVData.Rows[ Row ].Cells[ ContractColumnName ].Value = AuctionContract();
+					Fixed++;
+				}
+			}
+			if ( Fixed > 0 )
+				Changed = true;
+			MessageBox.Show( "The contract was fixed in " + Fixed + " rows.", VersionText );
 		}
 	}
 }

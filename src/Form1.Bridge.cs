@@ -1,0 +1,344 @@
+using System;
+using System.Windows.Forms;
+
+namespace HandSelection
+{
+	/// <summary>
+	/// Reading a board: hands and their points, the auction with its seats, the contract, the
+	/// lead and the holdings of a suit. Every search reads the board through these.
+	/// </summary>
+	public partial class Form1 : Form
+	{
+		/// <summary>
+		/// The calls of the auction that ReadAuction read last.
+		/// </summary>
+		string[] Calls = new string[ 0 ];
+		/// <summary>
+		/// The index in Calls of the opening bid; -1 when the board was passed out.
+		/// </summary>
+		int OpeningCall = -1;
+		/// <summary>
+		/// Strains from lowest to highest, so that an index ranks bids of one level.
+		/// </summary>
+		string StrainRanks = "CDHSN";
+
+		/// <summary>
+		/// Four holdings, spades.hearts.diamonds.clubs, each of cards in CardOrder; null when the
+		/// hand cannot be read.
+		/// </summary>
+		string[] ReadHand( string Hand )
+		{
+			string[] Holdings = Hand.Split( '.' );
+			int Suit, Card;
+
+			if ( Holdings.Length != ( int ) Suit_s.Count )
+				return null;
+			for ( Suit = 0; Suit < Holdings.Length; Suit++ )
+				for ( Card = 0; Card < Holdings[ Suit ].Length; Card++ )
+					if ( CardOrder.IndexOf( Holdings[ Suit ][ Card ] ) < 0 )
+						return null;
+			return Holdings;
+		}
+
+		string[] ReadHand( int Row, string ColumnName )
+		{
+			return ReadHand( Cell( Row, ColumnName ) );
+		}
+
+		/// <summary>
+		/// A 4, K 3, Q 2, J 1.
+		/// </summary>
+		int HighCardPoints( string[] Hand )
+		{
+			int Points = 0, Suit, Card;
+
+			for ( Suit = 0; Suit < Hand.Length; Suit++ )
+				for ( Card = 0; Card < Hand[ Suit ].Length; Card++ )
+					if ( "AKQJ".IndexOf( Hand[ Suit ][ Card ] ) >= 0 )
+						Points += 4 - "AKQJ".IndexOf( Hand[ Suit ][ Card ] );
+			return Points;
+		}
+
+		/// <summary>
+		/// High card points, plus 3 for a void, 2 for a singleton and 1 for a doubleton.
+		/// </summary>
+		int DistributionPoints( string[] Hand )
+		{
+			int Points = HighCardPoints( Hand ), Suit;
+
+			for ( Suit = 0; Suit < Hand.Length; Suit++ )
+				if ( Hand[ Suit ].Length < 3 )
+					Points += 3 - Hand[ Suit ].Length;
+			return Points;
+		}
+
+		/// <summary>
+		/// The holding of a suit (a letter of Suits) in a hand.
+		/// </summary>
+		string Holding( string[] Hand, char Suit )
+		{
+			return Hand[ Suits.IndexOf( Suit ) ];
+		}
+
+		/// <summary>
+		/// A bid: a level 1 to 7 and a strain of StrainRanks.
+		/// </summary>
+		bool IsBid( string Call )
+		{
+			return Call.Length == 2 && Call[ 0 ] >= '1' && Call[ 0 ] <= '7' && StrainRanks.IndexOf( Call[ 1 ] ) >= 0;
+		}
+
+		/// <summary>
+		/// A bid that names a suit (C, D, H or S).
+		/// </summary>
+		bool IsSuitBid( string Call )
+		{
+			return IsBid( Call ) && Call[ 1 ] != 'N';
+		}
+
+		int Level( string Bid )
+		{
+			return Bid[ 0 ] - '0';
+		}
+
+		/// <summary>
+		/// Orders bids by level, then C &lt; D &lt; H &lt; S &lt; N.
+		/// </summary>
+		int BidRank( string Bid )
+		{
+			return Level( Bid ) * StrainRanks.Length + StrainRanks.IndexOf( Bid[ 1 ] );
+		}
+
+		/// <summary>
+		/// Reads an auction into Calls, OpeningCall and Players; false when a call cannot be read.
+		/// </summary>
+		bool ReadAuction( string Bidding )
+		{
+			int Call, Seat, Suit;
+
+			Calls = Bidding.ToUpper().Split( '-' );
+			OpeningCall = -1;
+			for ( Seat = 0; Seat < ( int ) Player_s.Count; Seat++ )
+			{
+				Players[ Seat ] = new Players_s();
+				Players[ Seat ].SuitsBid = new SuitsBid_s[ ( int ) Suit_s.Count ];
+				Players[ Seat ].LastBidSuit = SuitBid_e.Undefined;
+				for ( Suit = 0; Suit < ( int ) Suit_s.Count; Suit++ )
+					Players[ Seat ].SuitsBid[ Suit ].Suit = Suits[ Suit ];
+			}
+			for ( Call = 0; Call < Calls.Length; Call++ )
+			{
+				Calls[ Call ] = Calls[ Call ].Trim();
+				if ( !IsBid( Calls[ Call ] ) && Calls[ Call ] != "P" && Calls[ Call ] != "X" && Calls[ Call ] != "XX" )
+					return false;
+				if ( OpeningCall < 0 && IsBid( Calls[ Call ] ) )
+					OpeningCall = Call;
+			}
+			for ( Call = Math.Max( OpeningCall, 0 ); OpeningCall >= 0 && Call < Calls.Length; Call++ )
+			{
+				if ( !IsBid( Calls[ Call ] ) )
+					continue;
+				Seat = ( int ) SeatOf( Call );
+				Players[ Seat ].ThisHandHasBid = true;
+				Players[ Seat ].LastBid = Calls[ Call ];
+				if ( Calls[ Call ][ 1 ] == 'N' )
+				{
+					Players[ Seat ].FirstToBidNT = FirstToBid( Call );
+					Players[ Seat ].LastBidSuit = SuitBid_e.NoTrump;
+					continue;
+				}
+				Suit = Suits.IndexOf( Calls[ Call ][ 1 ] );
+				Players[ Seat ].ThisHandHasBidASuit = Players[ Seat ].SuitsBid[ Suit ].Bid = true;
+				Players[ Seat ].SuitsBid[ Suit ].FirstToBid |= FirstToBid( Call );
+				Players[ Seat ].LastBidSuit = ( SuitBid_e ) StrainRanks.IndexOf( Calls[ Call ][ 1 ] );
+				Players[ Seat ].RaisedSuitByPartner |= IsRaise( Call );
+			}
+			return true;
+		}
+
+		/// <summary>
+		/// Reads the Bidding cell of a row; false when it cannot be read or the board was passed
+		/// out, which fits no bidding rule.
+		/// </summary>
+		bool ReadAuction( int Row )
+		{
+			return ReadAuction( Cell( Row, BiddingSequenceColumnName ) ) && OpeningCall >= 0;
+		}
+
+		/// <summary>
+		/// The seat that made a call, counted from the opening bid; a pass before the opening
+		/// belongs to the seat counted back the same way.
+		/// </summary>
+		Player_s SeatOf( int Call )
+		{
+			return ( Player_s ) ( ( ( Call - OpeningCall ) % 4 + 4 ) % 4 );
+		}
+
+		Player_s PartnerOf( Player_s Seat )
+		{
+			return ( Player_s ) ( ( ( int ) Seat + 2 ) % 4 );
+		}
+
+		/// <summary>
+		/// A seat that passed before the opening.
+		/// </summary>
+		bool PassedHand( Player_s Seat )
+		{
+			int Call;
+
+			for ( Call = 0; Call < OpeningCall; Call++ )
+				if ( SeatOf( Call ) == Seat )
+					return true;
+			return false;
+		}
+
+		/// <summary>
+		/// The index of the first call of Seat at or after From; -1 when there is none.
+		/// </summary>
+		int NextCall( Player_s Seat, int From )
+		{
+			int Call;
+
+			for ( Call = Math.Max( From, OpeningCall ); Call < Calls.Length; Call++ )
+				if ( SeatOf( Call ) == Seat )
+					return Call;
+			return -1;
+		}
+
+		/// <summary>
+		/// The index of the first bid naming a suit that Seat made; -1 when there is none.
+		/// </summary>
+		int FirstSuitBid( Player_s Seat )
+		{
+			int Call;
+
+			for ( Call = OpeningCall; Call < Calls.Length; Call++ )
+				if ( SeatOf( Call ) == Seat && IsSuitBid( Calls[ Call ] ) )
+					return Call;
+			return -1;
+		}
+
+		/// <summary>
+		/// Whether a bid's strain was bid by no one before it.
+		/// </summary>
+		bool FirstToBid( int Bid )
+		{
+			int Call;
+
+			for ( Call = OpeningCall; Call < Bid; Call++ )
+				if ( IsBid( Calls[ Call ] ) && Calls[ Call ][ 1 ] == Calls[ Bid ][ 1 ] )
+					return false;
+			return true;
+		}
+
+		/// <summary>
+		/// Whether any seat of Seats bid Suit among the calls before Before.
+		/// </summary>
+		bool SuitBidBy( char Suit, int Before, params Player_s[] Seats )
+		{
+			int Call;
+
+			for ( Call = Math.Max( OpeningCall, 0 ); Call < Before && Call < Calls.Length; Call++ )
+				if ( IsSuitBid( Calls[ Call ] ) && Calls[ Call ][ 1 ] == Suit && Array.IndexOf( Seats, SeatOf( Call ) ) >= 0 )
+					return true;
+			return false;
+		}
+
+		/// <summary>
+		/// A raise: a bid of a suit that the bidder's partner bid before him.
+		/// </summary>
+		bool IsRaise( int Bid )
+		{
+			return IsSuitBid( Calls[ Bid ] ) && SuitBidBy( Calls[ Bid ][ 1 ], Bid, PartnerOf( SeatOf( Bid ) ) );
+		}
+
+		/// <summary>
+		/// A jump: a bid one or more levels above the lowest level at which its strain could be bid.
+		/// </summary>
+		bool IsJump( int Bid )
+		{
+			int Call, Lowest = 1;
+
+			for ( Call = Bid - 1; Call >= 0; Call-- )
+			{
+				if ( IsBid( Calls[ Call ] ) )
+				{
+					Lowest = Level( Calls[ Call ] );
+					if ( StrainRanks.IndexOf( Calls[ Bid ][ 1 ] ) <= StrainRanks.IndexOf( Calls[ Call ][ 1 ] ) )
+						Lowest++;
+					break;
+				}
+			}
+			return Level( Calls[ Bid ] ) > Lowest;
+		}
+
+		/// <summary>
+		/// The index of the last bid of the auction.
+		/// </summary>
+		int LastBid()
+		{
+			int Call;
+
+			for ( Call = Calls.Length - 1; Call > OpeningCall; Call-- )
+				if ( IsBid( Calls[ Call ] ) )
+					return Call;
+			return OpeningCall;
+		}
+
+		/// <summary>
+		/// The contract that the auction ends in: the last bid, with X or XX when doubled or
+		/// redoubled after it.
+		/// </summary>
+		string AuctionContract()
+		{
+			string Contract = Calls[ LastBid() ];
+			int Call;
+
+			for ( Call = LastBid() + 1; Call < Calls.Length; Call++ )
+				if ( Calls[ Call ] != "P" )
+					Contract = Calls[ LastBid() ] + Calls[ Call ];
+			return Contract;
+		}
+
+		/// <summary>
+		/// The player of the declaring side who first bid the contract's strain.
+		/// </summary>
+		Player_s Declarer()
+		{
+			int Call;
+
+			for ( Call = OpeningCall; ; Call++ )
+				if ( IsBid( Calls[ Call ] ) && Calls[ Call ][ 1 ] == Calls[ LastBid() ][ 1 ]
+				    && ( int ) SeatOf( Call ) % 2 == ( int ) SeatOf( LastBid() ) % 2 )
+					return SeatOf( Call );
+		}
+
+		/// <summary>
+		/// A contract: a level, a strain, then X or XX.
+		/// </summary>
+		bool IsContract( string Contract )
+		{
+			return Contract.Length >= 2 && IsBid( Contract.Substring( 0, 2 ) )
+				&& ( Contract.Length == 2 || Contract.Substring( 2 ) == "X" || Contract.Substring( 2 ) == "XX" );
+		}
+
+		/// <summary>
+		/// The Con cell of a row when it holds a contract, else "".
+		/// </summary>
+		string Contract( int Row )
+		{
+			string Contract = Cell( Row, ContractColumnName ).ToUpper();
+
+			return IsContract( Contract ) ? Contract : "";
+		}
+
+		/// <summary>
+		/// 3N, 4H, 4S, 5C, 5D or higher.
+		/// </summary>
+		bool IsGame( string Contract )
+		{
+			return Level( Contract ) >= 5 || Level( Contract ) >= 4 && "HSN".IndexOf( Contract[ 1 ] ) >= 0
+				|| Level( Contract ) >= 3 && Contract[ 1 ] == 'N';
+		}
+	}
+}
