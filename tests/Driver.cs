@@ -30,9 +30,16 @@ namespace HandSelection.Tests
 		public static string Folder = Path.Combine( Path.GetTempPath(), "HandSelectionTests" );
 		Timer Answerer = new Timer();
 
-		public Driver( string Csv )
+		/// <summary>
+		/// Starts the program on the boards of Csv (none when null), with the settings of the last
+		/// run where KeepSettings, else as a first start.
+		/// </summary>
+		public Driver( string Csv, bool KeepSettings = false )
 		{
 			Directory.CreateDirectory( Folder );
+			if ( !KeepSettings )
+				foreach ( string Name in new string[] { "QuinnsData.txt", "ColumnSaveData.txt" } )
+					File.Delete( Path.Combine( Environment.GetFolderPath( Environment.SpecialFolder.Personal ), Name ) );
 			Form = new Form1();
 			Form.Show();
 			Grid = ( DataGridView ) Form.Controls[ "CSVData" ];
@@ -115,6 +122,7 @@ namespace HandSelection.Tests
 					foreach ( string Setting in Settings )
 						if ( Setting != "Cancel" )
 							Apply( Open, Setting );
+					( ( Button ) Open.AcceptButton ).Focus();
 					Open.DialogResult = Array.IndexOf( Settings, "Cancel" ) < 0 ? DialogResult.OK : DialogResult.Cancel;
 					return;
 				}
@@ -147,6 +155,7 @@ namespace HandSelection.Tests
 				Found = Text.StartsWith( "+" ) ? Found.Parent.Controls[ Found.Parent.Controls.IndexOf( Found ) + int.Parse( Text ) ]
 					: Find( Found, Text );
 			Assert.IsNotNull( Found, Setting );
+			Found.Focus();
 			if ( Parts.Length > 1 )
 				Found.Text = Parts[ 1 ];
 			else if ( Found is CheckBox )

@@ -62,7 +62,7 @@ namespace HandSelection.Tests
 				Assert.AreEqual( "1 rows were deleted; 2 rows remain.", Run.LastMessage );
 				Assert.AreEqual( "Smith Adams", Run.Column( "N" ) );
 			}
-			using ( Driver Run = new Driver( Boards ) )
+			using ( Driver Run = new Driver( Boards, true ) )
 			{
 				Run.Click( "Manage/Isolate Player(s)" );
 				Assert.AreEqual( "Smith Adams", Run.Column( "N" ) );
