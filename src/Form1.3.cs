@@ -281,7 +281,8 @@ namespace HandSelection
             this.LeadsToolStripMenuItem.Text = "Other Leads";
             this.LeadsToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.ContraindicatedLeadsToolStripMenuItem,
-            this.NormalLeadFromLongestSuitToolStripMenuItem});
+            this.NormalLeadFromLongestSuitToolStripMenuItem,
+            this.TheMoonToolStripMenuItem});
             // 
             // SingletonScenarioToolStripMenuItem
             // 

@@ -340,5 +340,112 @@ namespace HandSelection
 			return Level( Contract ) >= 5 || Level( Contract ) >= 4 && "HSN".IndexOf( Contract[ 1 ] ) >= 0
 				|| Level( Contract ) >= 3 && Contract[ 1 ] == 'N';
 		}
+
+		/// <summary>
+		/// Leader Hand and Third Hand of the board that ReadLead read last (Third Hand null when
+		/// it cannot be read), the led suit and the lead's place in its holding (0 = the top card).
+		/// </summary>
+		string[] LeaderHand, PartnerHand;
+		char LeadSuit;
+		int LeadPosition;
+
+		/// <summary>
+		/// Reads a row's lead (OL) from Leader Hand; false when either cannot be read or the hand
+		/// does not hold the card.
+		/// </summary>
+		bool ReadLead( int Row )
+		{
+			string Lead = Cell( Row, OpeningLeadColumnName ).ToUpper();
+
+			LeaderHand = ReadHand( Row, OpeningLeadersHandColumnName );
+			PartnerHand = ReadHand( Row, PartnersHandColumnName );
+			if ( LeaderHand == null || Lead.Length != 2 || Suits.IndexOf( Lead[ 0 ] ) < 0 )
+				return false;
+			LeadSuit = Lead[ 0 ];
+			LeadPosition = Holding( LeaderHand, LeadSuit ).IndexOf( Lead[ 1 ] );
+			return LeadPosition >= 0;
+		}
+
+		/// <summary>
+		/// The card led.
+		/// </summary>
+		char LeadCard()
+		{
+			return Holding( LeaderHand, LeadSuit )[ LeadPosition ];
+		}
+
+		/// <summary>
+		/// How many cards at the top of a holding touch one another (K and Q of KQ5: 2).
+		/// </summary>
+		int TopSequenceLength( string Holding )
+		{
+			int Card = 1;
+
+			while ( Card < Holding.Length && CardOrder.IndexOf( Holding[ Card ] ) == CardOrder.IndexOf( Holding[ Card - 1 ] ) + 1 )
+				Card++;
+			return Math.Min( Card, Holding.Length );
+		}
+
+		/// <summary>
+		/// A hit: partner is void in the led suit, or the lead is the A (or the K from AK) and
+		/// partner holds a singleton there, or partner holds the honour just below the leader's
+		/// top honour in that suit.
+		/// </summary>
+		bool IsHit()
+		{
+			string Leader = Holding( LeaderHand, LeadSuit ), Partner;
+
+			if ( PartnerHand == null )
+				return false;
+			Partner = Holding( PartnerHand, LeadSuit );
+			return Partner.Length == 0
+				|| Partner.Length == 1 && ( LeadCard() == 'A' || LeadCard() == 'K' && Leader.StartsWith( "AK" ) )
+				|| "AKQJ".IndexOf( Leader[ 0 ] ) >= 0 && Partner.IndexOf( CardOrder[ CardOrder.IndexOf( Leader[ 0 ] ) + 1 ] ) >= 0;
+		}
+
+		/// <summary>
+		/// Top holdings by name, the honours each needs, and those it must lack.
+		/// </summary>
+		string[,] TopHoldings = {
+			{ "AKQ", "AKQ", "" }, { "AK", "AK", "Q" }, { "AQ", "AQ", "K" }, { "AJ", "AJ", "KQ" }, { "Ax", "A", "KQJ" },
+			{ "KQJ", "KQJ", "A" }, { "KQ", "KQ", "AJ" }, { "KJ", "KJ", "AQ" }, { "Kx", "K", "AQJ" },
+			{ "QJT", "QJT", "AK" }, { "QJ", "QJ", "AKT" }, { "Qx", "Q", "AKJ" }, { "JT9", "JT9", "AKQ" }, { "Jx", "J", "AKQT" } };
+
+		/// <summary>
+		/// The name of a holding's top holding (AKQ, AK, ..., Jx), or "" for none.
+		/// </summary>
+		string TopHolding( string Holding )
+		{
+			int Top, Card;
+			bool Fits;
+
+			for ( Top = 0; Top < TopHoldings.GetLength( 0 ); Top++ )
+			{
+				Fits = true;
+				foreach ( char Honour in TopHoldings[ Top, 1 ] )
+					Fits &= Holding.IndexOf( Honour ) >= 0;
+				for ( Card = 0; Card < TopHoldings[ Top, 2 ].Length; Card++ )
+					Fits &= Holding.IndexOf( TopHoldings[ Top, 2 ][ Card ] ) < 0;
+				if ( Fits )
+					return TopHoldings[ Top, 0 ];
+			}
+			return "";
+		}
+
+		/// <summary>
+		/// An interior sequence: the top card (A, K or Q), a gap of one or two missing ranks, then
+		/// two or more touching cards. Answers the gap, or 0 when the holding has none; the
+		/// sequence starts with the holding's second card.
+		/// </summary>
+		int InteriorSequenceGap( string Holding )
+		{
+			int Gap;
+
+			if ( Holding.Length < 3 || "AKQ".IndexOf( Holding[ 0 ] ) < 0
+			    || CardOrder.IndexOf( Holding[ 2 ] ) != CardOrder.IndexOf( Holding[ 1 ] ) + 1 )
+				return 0;
+			Gap = CardOrder.IndexOf( Holding[ 1 ] ) - CardOrder.IndexOf( Holding[ 0 ] ) - 1;
+			return Gap == 1 || Gap == 2 ? Gap : 0;
+		}
 	}
 }

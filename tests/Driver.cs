@@ -21,8 +21,8 @@ namespace HandSelection.Tests
 		public Queue<DialogResult> Replies = new Queue<DialogResult>();
 		/// <summary>
 		/// The settings of the next Form2s, each a list of "Text/Text" paths to a control
-		/// (checked, or "=text" typed in; "!" in front unchecks; "+N" is the Nth control after the
-		/// one before it); "Cancel" cancels the dialog.
+		/// (checked, or "=text" typed in; "!" in front unchecks; "@" in front clicks it; "+N" is the
+		/// Nth control after the one before it); "Cancel" cancels the dialog.
 		/// </summary>
 		public Queue<string[]> Options = new Queue<string[]>();
 		/// <summary>The texts of the controls that the last Form2 showed.</summary>
@@ -148,7 +148,7 @@ namespace HandSelection.Tests
 		static void Apply( Control Dialog, string Setting )
 		{
 			bool Check = !Setting.StartsWith( "!" );
-			string[] Parts = Setting.TrimStart( '!' ).Split( '=' );
+			string[] Parts = Setting.TrimStart( '!', '@' ).Split( '=' );
 			Control Found = Dialog;
 
 			foreach ( string Text in Parts[ 0 ].Split( '/' ) )
@@ -156,7 +156,10 @@ namespace HandSelection.Tests
 					: Find( Found, Text );
 			Assert.IsNotNull( Found, Setting );
 			Found.Focus();
-			if ( Parts.Length > 1 )
+			if ( Setting.StartsWith( "@" ) )
+				typeof( Control ).GetMethod( "OnMouseClick", BindingFlags.Instance | BindingFlags.NonPublic ).Invoke( Found,
+				                                                                                              new object[] { new MouseEventArgs( MouseButtons.Left, 1, 5, 5, 0 ) } );
+			else if ( Parts.Length > 1 )
 				Found.Text = Parts[ 1 ];
 			else if ( Found is CheckBox )
 				( ( CheckBox ) Found ).Checked = Check;
