@@ -148,12 +148,84 @@ namespace HandSelection
 					continue;
 				}
 				Suit = Suits.IndexOf( Calls[ Call ][ 1 ] );
+				if ( FourthSuitIsArtificial.Checked && SidesSuitsBid( ( Player_s ) Seat ) == 3 && !SideBid( ( Player_s ) Seat, Suit ) )
+					continue;
 				Players[ Seat ].ThisHandHasBidASuit = Players[ Seat ].SuitsBid[ Suit ].Bid = true;
 				Players[ Seat ].SuitsBid[ Suit ].FirstToBid |= FirstToBid( Call );
 				Players[ Seat ].LastBidSuit = ( SuitBid_e ) StrainRanks.IndexOf( Calls[ Call ][ 1 ] );
 				Players[ Seat ].RaisedSuitByPartner |= IsRaise( Call );
 			}
+			if ( ContraindicatedEnableMichaels.Checked && MichaelsCueBid() )
+			{
+				Players[ ( int ) Player_s.DirectSeat ].MakeMichaelsBidForSpades = Calls[ OpeningCall ][ 1 ] != 'S';
+				Players[ ( int ) Player_s.DirectSeat ].MakeMichaelsBidForHearts = Calls[ OpeningCall ][ 1 ] != 'H';
+				Players[ ( int ) Player_s.DirectSeat ].SuitsBid[ ( int ) Suit_s.Spades ].Implied = Calls[ OpeningCall ][ 1 ] != 'S';
+				Players[ ( int ) Player_s.DirectSeat ].SuitsBid[ ( int ) Suit_s.Hearts ].Implied = Calls[ OpeningCall ][ 1 ] != 'H';
+			}
 			return true;
+		}
+
+		/// <summary>
+		/// Whether Seat or his partner bid a suit (an index of Suits) so far.
+		/// </summary>
+		bool SideBid( Player_s Seat, int Suit )
+		{
+			return Players[ ( int ) Seat ].SuitsBid[ Suit ].Bid || Players[ ( int ) PartnerOf( Seat ) ].SuitsBid[ Suit ].Bid;
+		}
+
+		/// <summary>
+		/// How many suits Seat's side bid so far.
+		/// </summary>
+		int SidesSuitsBid( Player_s Seat )
+		{
+			int Suit, Count = 0;
+
+			for ( Suit = 0; Suit < ( int ) Suit_s.Count; Suit++ )
+				if ( SideBid( Seat, Suit ) )
+					Count++;
+			return Count;
+		}
+
+		/// <summary>
+		/// A Michaels cue-bid: Direct-Seat bids 2 of the suit of a 1-level suit opening.
+		/// </summary>
+		bool MichaelsCueBid()
+		{
+			return OpeningCall >= 0 && OpeningCall + 1 < Calls.Length && Level( Calls[ OpeningCall ] ) == 1
+				&& IsSuitBid( Calls[ OpeningCall ] ) && Calls[ OpeningCall + 1 ] == "2" + Calls[ OpeningCall ][ 1 ];
+		}
+
+		/// <summary>
+		/// Whether Seat bid Suit, or, with Implied, implied it.
+		/// </summary>
+		bool BidSuit( Player_s Seat, char Suit, bool Implied )
+		{
+			return Players[ ( int ) Seat ].SuitsBid[ Suits.IndexOf( Suit ) ].Bid
+				|| Implied && Players[ ( int ) Seat ].SuitsBid[ Suits.IndexOf( Suit ) ].Implied;
+		}
+
+		/// <summary>
+		/// Whether Seat bid, or with Implied implied, any suit but Suit.
+		/// </summary>
+		bool BidAnotherSuit( Player_s Seat, char Suit, bool Implied )
+		{
+			foreach ( char Other in Suits )
+				if ( Other != Suit && BidSuit( Seat, Other, Implied ) )
+					return true;
+			return false;
+		}
+
+		/// <summary>
+		/// Whether Seat raised Suit (bid it after his partner).
+		/// </summary>
+		bool RaisedSuit( Player_s Seat, char Suit )
+		{
+			int Call;
+
+			for ( Call = OpeningCall; Call < Calls.Length; Call++ )
+				if ( SeatOf( Call ) == Seat && IsRaise( Call ) && Calls[ Call ][ 1 ] == Suit )
+					return true;
+			return false;
 		}
 
 		/// <summary>
@@ -177,6 +249,14 @@ namespace HandSelection
 		Player_s PartnerOf( Player_s Seat )
 		{
 			return ( Player_s ) ( ( ( int ) Seat + 2 ) % 4 );
+		}
+
+		/// <summary>
+		/// The seat after Seat: declarer's is the opening leader.
+		/// </summary>
+		Player_s LeftHandOpponent( Player_s Seat )
+		{
+			return ( Player_s ) ( ( ( int ) Seat + 1 ) % 4 );
 		}
 
 		/// <summary>

@@ -146,14 +146,156 @@ namespace HandSelection
 
 		void OpenerHasASingleton( object sender, EventArgs e )
 		{
+			if ( !FileIsLoaded() || !ShowOptions( "Opening Leader Has a Non-Trump Singleton", new Control[] { SingletonLed, SingletonLedPartnerHasAce } ) )
+				return;
+			KeepRowsThatFit( delegate( int Row )
+			                {
+			                	string Contract = this.Contract( Row );
+			                	bool SingletonWasLed;
+			                	if ( Contract == "" || !ReadLead( Row ) )
+			                		return false;
+			                	SingletonWasLed = Holding( LeaderHand, LeadSuit ).Length == 1 && LeadSuit != Contract[ 1 ];
+			                	foreach ( char Suit in Suits )
+			                		if ( Suit != Contract[ 1 ] && Holding( LeaderHand, Suit ).Length == 1
+			                		    && ( SingletonLedDontCare.Checked || SingletonLedYes.Checked == ( SingletonWasLed && Suit == LeadSuit ) )
+			                		    && ( SingletonLedPartnerHasAceDontCare.Checked || PartnerHand != null
+			                		        && SingletonLedPartnerHasAceYes.Checked == ( Holding( PartnerHand, Suit ).IndexOf( 'A' ) >= 0 ) ) )
+			                			return true;
+			                	return false;
+			                } );
 		}
 
 		void NTDeclarerHasSingletonOrVoid( object sender, EventArgs e )
 		{
+			if ( !FileIsLoaded() || !ShowOptions( "NT Declarer has Singleton or Void", new Control[] { NTDeclarerSingletonIsNotAnAce,
+			                                                                                          	NTDeclarerSingletonIsInSuitBidByOpponents } ) )
+				return;
+			KeepRowsThatFit( delegate( int Row )
+			                {
+			                	string Contract = this.Contract( Row );
+			                	string[] Declarer = ReadHand( Row, DeclarerHandColumnName );
+			                	Player_s Defender;
+			                	if ( Contract == "" || Contract[ 1 ] != 'N' || Declarer == null
+			                	    || NTDeclarerSingletonIsInSuitBidByOpponents.Checked && !ReadAuction( Row ) )
+			                		return false;
+			                	Defender = NTDeclarerSingletonIsInSuitBidByOpponents.Checked ? LeftHandOpponent( this.Declarer() ) : Player_s.Opener;
+			                	foreach ( char Suit in Suits )
+			                		if ( Holding( Declarer, Suit ).Length <= 1
+			                		    && !( NTDeclarerSingletonIsNotAnAce.Checked && Holding( Declarer, Suit ) == "A" )
+			                		    && ( !NTDeclarerSingletonIsInSuitBidByOpponents.Checked
+			                		        || SuitBidBy( Suit, Calls.Length, Defender, PartnerOf( Defender ) ) ) )
+			                			return true;
+			                	return false;
+			                } );
+		}
+
+		/// <summary>
+		/// The reason why the led suit fits the checked "Suit led was ..." button, or null when it
+		/// does not fit.
+		/// </summary>
+		ContraindicatedReason_e? ContraindicatedReason()
+		{
+			Player_s Leader = LeftHandOpponent( Declarer() ), Partner = PartnerOf( Leader ), Opponent = PartnerOf( Declarer() );
+
+			if ( ContraindicatedSuitBidByOpponents.Checked || ContraindicatedSuitBidOrImpliedByOpponents.Checked )
+			{
+				if ( BidSuit( Declarer(), LeadSuit, false ) || BidSuit( Opponent, LeadSuit, false ) )
+					return ContraindicatedReason_e.BidByOpp;
+				if ( ContraindicatedSuitBidOrImpliedByOpponents.Checked && ( BidSuit( Declarer(), LeadSuit, true ) || BidSuit( Opponent, LeadSuit, true ) ) )
+					return ContraindicatedReason_e.ImpliedByOpp;
+			}
+			if ( ContraindicatedSuitNotBidByPartner.Checked && !BidSuit( Partner, LeadSuit, false ) && BidAnotherSuit( Partner, LeadSuit, false ) )
+				return ContraindicatedReason_e.NotBidByPart;
+			if ( ContraindicatedSuitNotBidOrImpliedByPartner.Checked && !BidSuit( Partner, LeadSuit, true ) && BidAnotherSuit( Partner, LeadSuit, true ) )
+				return ContraindicatedReason_e.NotBidOrImplied;
+			if ( ContraindicatedSuitBidByPartnerNotRaised.Checked && BidSuit( Partner, LeadSuit, false ) && !RaisedSuit( Leader, LeadSuit ) )
+				return ContraindicatedReason_e.PartnerBidNotRaised;
+			if ( ContraindicatedSuitBidOrImpliedByPartner.Checked && BidSuit( Partner, LeadSuit, true ) )
+				return ContraindicatedReason_e.PartnerBidOrImplied;
+			if ( ContraindicatedSuitNotByBothOnLeadersSide.Checked && !RaisedSuit( Leader, LeadSuit ) && !RaisedSuit( Partner, LeadSuit )
+			    && Array.Exists( Suits.ToCharArray(), delegate( char Other ) { return RaisedSuit( Leader, Other ) || RaisedSuit( Partner, Other ); } ) )
+				return ContraindicatedReason_e.NotBidAndRaised;
+			if ( ContraindicatedSuitLedWasBidByBothOnLeadersSide.Checked && ( RaisedSuit( Leader, LeadSuit ) || RaisedSuit( Partner, LeadSuit ) ) )
+				return ContraindicatedReason_e.BidAndRaised;
+			if ( ContraindicatedMichaels.Checked && MichaelsCueBid() || ContraindicatedAnyLead.Checked )
+				return ContraindicatedReason_e.Undetermined;
+			return null;
+		}
+
+		/// <summary>
+		/// Whether the lead is of a checked hit kind, read from Leader Hand, OL and Third Hand in
+		/// the led suit.
+		/// </summary>
+		bool ContraindicatedHit()
+		{
+			string Leader = Holding( LeaderHand, LeadSuit ), Partner = Holding( PartnerHand, LeadSuit );
+			char Card = LeadCard();
+			bool Ax = Leader.Length >= 2 && Leader[ 0 ] == 'A' && Leader.IndexOfAny( "KQ".ToCharArray() ) < 0;
+			bool AQ = Leader.Length >= 2 && TopHolding( Leader ) == "AQ";
+			bool Kx = Leader.Length >= 2 && Leader[ 0 ] == 'K' && Leader.IndexOf( 'Q' ) < 0;
+			bool Axx = Ax && Leader.Length >= 3 && Leader.IndexOf( 'J' ) < 0;
+
+			return ContraindicatedHitPartnerVoid.Checked && Partner == ""
+				|| ContraindicatedHitUnsupportedAceToPartnerSingleton.Checked && Ax && Card == 'A' && Partner.Length == 1
+				|| ContraindicatedHitAQToPartnerSingleton.Checked && AQ && Partner.Length == 1
+				|| ContraindicatedHitAQToPartnerKing.Checked && AQ && Card == 'A' && Partner.Contains( "K" )
+				|| ContraindicatedHitUnsupportedAceToPartnerKing.Checked && Ax && Card == 'A' && Partner.Contains( "K" )
+				|| ContraindicatedHitKxToPartnersAce.Checked && Kx && Partner.Contains( "A" )
+				|| ContraindicatedHitKxToPartnersQueen.Checked && Kx && Partner.Contains( "Q" )
+				|| ContraindicatedHitQxToPartnersKing.Checked && Leader.Length >= 2 && Leader[ 0 ] == 'Q' && Leader.IndexOf( 'J' ) < 0 && Partner.Contains( "K" )
+				|| ContraindicatedHitNonHonorToPartnersAK.Checked && CardOrder.IndexOf( Card ) > CardOrder.IndexOf( 'T' ) && Partner.StartsWith( "AK" )
+				|| ContraindicatedHitNonHonorToPartnersKQ.Checked && CardOrder.IndexOf( Card ) > CardOrder.IndexOf( 'T' ) && Partner.Contains( "KQ" )
+				|| ContraindicatedHitAnythingToPartnersAJx.Checked && Leader.Length >= 2 && Partner.Length >= 3 && TopHolding( Partner ) == "AJ"
+				|| ContraindicatedHitAnythingToPartnersAQx.Checked && Leader.Length >= 2 && Partner.Length >= 3 && TopHolding( Partner ) == "AQ"
+				|| ContraindicatedHitAxxToJxx.Checked && Axx && Partner.Length >= 3 && TopHolding( Partner ) == "Jx"
+				|| ContraindicatedHitAxxToDoubleton.Checked && Axx && Partner.Length == 2
+				|| ContraindicatedHitQJxToAxx.Checked && Leader.Length == 3 && Leader.StartsWith( "QJ" ) && Partner.Length >= 5 && Partner[ 0 ] == 'A';
 		}
 
 		void ContraindicatedLeads( object sender, EventArgs e )
 		{
+			RadioButton[] Reasons = { ContraindicatedSuitBidByOpponents, ContraindicatedSuitBidOrImpliedByOpponents, ContraindicatedSuitNotBidByPartner,
+				ContraindicatedSuitNotBidOrImpliedByPartner, ContraindicatedSuitBidByPartnerNotRaised, ContraindicatedSuitBidOrImpliedByPartner,
+				ContraindicatedSuitNotByBothOnLeadersSide, ContraindicatedSuitLedWasBidByBothOnLeadersSide, ContraindicatedMichaels, ContraindicatedAnyLead };
+			bool[] Delete;
+			string[] Reason;
+			bool AnyHit = false;
+			int Row;
+
+			if ( !FileIsLoaded() )
+				return;
+			if ( ContraindicatedLeadGroupBox.Controls.Count == 0 )
+				ContraindicatedLeadGroupBox.Controls.AddRange( Reasons );
+			ContraindicatedLeadGroupBox.Size = new System.Drawing.Size( 600, 130 );
+			ContraindicatedHitGroupBox.Size = new System.Drawing.Size( 480, 220 );
+			if ( !ShowOptions( "Contraindicated Leads", new Control[] { ContraindicatedLeadGroupBox, ContraindicatedHitGroupBox,
+			                                                            	ContraindicatedCreateReasonsColumn, ContraindicatedOKIfLeadIsASingleton, ContraindicatedOKIfLeadFromAK,
+			                                                            	ContraindicatedIgnoreNTOpenings, ContraindicatedIgnoreNTContracts, ContraindicatedEnableMichaels,
+			                                                            	FourthSuitIsArtificial } ) )
+				return;
+			foreach ( Control Box in ContraindicatedHitGroupBox.Controls )
+				AnyHit |= ( ( CheckBox ) Box ).Checked;
+			Delete = new bool[ CSVData.Rows.Count ];
+			Reason = new string[ CSVData.Rows.Count ];
+			for ( Row = 0; Row < Delete.Length; Row++ )
+			{
+				string Contract = this.Contract( Row );
+				ContraindicatedReason_e? Fits;
+				Delete[ Row ] = true;
+				if ( Contract == "" || !ReadAuction( Row ) || !ReadLead( Row )
+				    || ContraindicatedIgnoreNTOpenings.Checked && Calls[ OpeningCall ][ 1 ] == 'N'
+				    || ContraindicatedIgnoreNTContracts.Checked && Contract[ 1 ] == 'N'
+				    || ContraindicatedOKIfLeadIsASingleton.Checked && Holding( LeaderHand, LeadSuit ).Length == 1
+				    || ContraindicatedOKIfLeadFromAK.Checked && ( LeadPosition < 2 && Holding( LeaderHand, LeadSuit ).StartsWith( "AK" )
+				                                                 || LeadCard() == 'K' && Holding( LeaderHand, LeadSuit ).StartsWith( "KQ" ) )
+				    || ( Fits = ContraindicatedReason() ) == null || AnyHit && ( PartnerHand == null || !ContraindicatedHit() ) )
+					continue;
+				Delete[ Row ] = false;
+				Reason[ Row ] = Fits.ToString();
+			}
+			if ( ContraindicatedCreateReasonsColumn.Checked )
+				CreateColumn( ContraindicatedReasonColumnName, delegate( int Line ) { return Reason[ Line ] ?? ""; } );
+			DeleteMarkedRows( Delete );
 		}
 
 		void NormalLeadFromLongestSuit( object sender, EventArgs e )
