@@ -300,10 +300,81 @@ namespace HandSelection
 
 		void NormalLeadFromLongestSuit( object sender, EventArgs e )
 		{
+			if ( !FileIsLoaded() || !ShowOptions( "Normal Lead from Longest Suit", new Control[] { LeadLow } ) )
+				return;
+			KeepRowsThatFit( delegate( int Row )
+			                {
+			                	if ( !ReadLead( Row ) || Array.Exists( LeaderHand, delegate( string Other ) { return Other.Length > Holding( LeaderHand, LeadSuit ).Length; } ) )
+			                		return false;
+			                	return LeadPosition >= 2 && CheckedOrOpen( LeadPosition == 2 ? LeadLow3rd : LeadPosition == 3 ? LeadLow4th : LeadLow5thPlus,
+			                	                                          LeadLow3rd, LeadLow4th, LeadLow5thPlus )
+			                		|| LeadPosition < 2 && !LeadLow3rd.Checked && !LeadLow4th.Checked && !LeadLow5thPlus.Checked;
+			                } );
+		}
+
+		/// <summary>
+		/// Whether the row's lead fits a checked Remove Normal Leads box.
+		/// </summary>
+		bool NormalLead( int Row )
+		{
+			string Contract = this.Contract( Row ), Leader, Partner;
+			Player_s LeadingSeat, Partners;
+			int Longest = 0, Card;
+			bool Touching = false;
+
+			if ( !ReadLead( Row ) )
+				return false;
+			Leader = Holding( LeaderHand, LeadSuit );
+			Partner = PartnerHand == null ? "" : Holding( PartnerHand, LeadSuit );
+			if ( WishListSingleton.Checked && Leader.Length == 1 || WishListNoTrumpContract.Checked && Contract != "" && Contract[ 1 ] == 'N'
+			    || WishListNonConsequentialLeads.Checked && LeadPosition == 0 && Leader.IndexOfAny( "AKQJT".ToCharArray() ) < 0
+			    || WishListHonorLeadAKQ.Checked && Leader.StartsWith( "AKQ" )
+			    || WishListHonorLeadJ.Checked && LeadCard() == 'J' && Leader.IndexOfAny( "KQ".ToCharArray() ) >= 0
+			    || WishListInteriorSequenceQJ.Checked && Leader.Contains( "A" ) && Leader.Contains( "QJ" ) && !Leader.Contains( "K" )
+			    || WishListInteriorSequenceT.Checked && InteriorSequenceGap( Leader ) > 0
+			    && Leader.Substring( 1, TopSequenceLength( Leader.Substring( 1 ) ) ).Contains( "T" ) )
+				return true;
+			for ( Card = 0; Card < Leader.Length && WishListLeaderAndPartnerHaveNonConsecutiveHonors.Checked; Card++ )
+				foreach ( char Honour in Partner )
+					Touching |= "AKQJT".IndexOf( Leader[ Card ] ) >= 0 && "AKQJT".IndexOf( Honour ) >= 0
+						&& Math.Abs( CardOrder.IndexOf( Leader[ Card ] ) - CardOrder.IndexOf( Honour ) ) == 1;
+			if ( WishListLeaderAndPartnerHaveNonConsecutiveHonors.Checked && !Touching
+			    && Leader.IndexOfAny( "AKQJT".ToCharArray() ) >= 0 && Partner.IndexOfAny( "AKQJT".ToCharArray() ) >= 0 )
+				return true;
+			if ( !ReadAuction( Row ) )
+				return false;
+			LeadingSeat = LeftHandOpponent( Declarer() );
+			Partners = PartnerOf( LeadingSeat );
+			if ( WishListLeadSuitBidOrRaisedByPartner.Checked && ( BidSuit( Partners, LeadSuit, false ) || RaisedSuit( Partners, LeadSuit ) )
+			    || WishListLeadSuitImpliedByPartner.Checked && BidSuit( Partners, LeadSuit, false )
+			    && !RaisedSuit( Player_s.Opener, LeadSuit ) && !RaisedSuit( Player_s.DirectSeat, LeadSuit )
+			    && !RaisedSuit( Player_s.Responder, LeadSuit ) && !RaisedSuit( Player_s.FourthHand, LeadSuit )
+			    || WishListTrump.Checked && Contract != "" && Contract[ 1 ] == LeadSuit
+			    && !SuitBidBy( LeadSuit, Calls.Length, LeadingSeat, Partners ) )
+				return true;
+			if ( !WishListLongestSuitNotBidByOpponents.Checked || PartnerHand == null
+			    || SuitBidBy( LeadSuit, Calls.Length, Declarer(), PartnerOf( Declarer() ) ) )
+				return false;
+			foreach ( char Suit in Suits )
+				Longest = Math.Max( Longest, Holding( LeaderHand, Suit ).Length + Holding( PartnerHand, Suit ).Length );
+			return Leader.Length + Partner.Length == Longest;
 		}
 
 		void RaysWishListClick( object sender, EventArgs e )
 		{
+			bool[] Delete;
+			int Row;
+
+			if ( !FileIsLoaded() || !ShowOptions( "Remove Normal Leads", new Control[] { WishListLeadSuitBidOrRaisedByPartner,
+			                                                                             	WishListLeadSuitImpliedByPartner, WishListLeaderAndPartnerHaveNonConsecutiveHonors,
+			                                                                             	WishListNonConsequentialLeads, WishListLongestSuitNotBidByOpponents, WishListTrump,
+			                                                                             	WishListSingleton, WishListInteriorSequenceQJ, WishListInteriorSequenceT,
+			                                                                             	WishListHonorLeadAKQ, WishListNoTrumpContract, WishListHonorLeadJ } ) )
+				return;
+			Delete = new bool[ CSVData.Rows.Count ];
+			for ( Row = 0; Row < Delete.Length; Row++ )
+				Delete[ Row ] = NormalLead( Row );
+			DeleteMarkedRows( Delete );
 		}
 	}
 }
