@@ -527,5 +527,27 @@ namespace HandSelection
 			Gap = CardOrder.IndexOf( Holding[ 1 ] ) - CardOrder.IndexOf( Holding[ 0 ] ) - 1;
 			return Gap == 1 || Gap == 2 ? Gap : 0;
 		}
+
+		/// <summary>
+		/// The cards that Dec Hand and Dummy Hand hold together in a suit; -1 when either hand
+		/// cannot be read.
+		/// </summary>
+		int CombinedLength( int Row, char Suit )
+		{
+			if ( ReadHand( Row, DeclarerHandColumnName ) == null || ReadHand( Row, DummyHandColumnName ) == null )
+				return -1;
+			return Holding( ReadHand( Row, DeclarerHandColumnName ), Suit ).Length + Holding( ReadHand( Row, DummyHandColumnName ), Suit ).Length;
+		}
+
+		/// <summary>
+		/// The high card points of Dec Hand and Dummy Hand together; -1 when either hand cannot be
+		/// read.
+		/// </summary>
+		int CombinedHighCardPoints( int Row )
+		{
+			if ( ReadHand( Row, DeclarerHandColumnName ) == null || ReadHand( Row, DummyHandColumnName ) == null )
+				return -1;
+			return HighCardPoints( ReadHand( Row, DeclarerHandColumnName ) ) + HighCardPoints( ReadHand( Row, DummyHandColumnName ) );
+		}
 	}
 }
