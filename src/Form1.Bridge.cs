@@ -333,23 +333,38 @@ namespace HandSelection
 		}
 
 		/// <summary>
-		/// A jump: a bid one or more levels above the lowest level at which its strain could be bid.
+		/// How many levels a bid lies above the lowest level at which its strain could be bid: a
+		/// jump when one or more, a double jump when two.
 		/// </summary>
+		int JumpLevels( int Bid )
+		{
+			return Level( Calls[ Bid ] ) - LowestLevel( Calls[ Bid ][ 1 ], Bid );
+		}
+
 		bool IsJump( int Bid )
 		{
-			int Call, Lowest = 1;
+			return JumpLevels( Bid ) > 0;
+		}
 
-			for ( Call = Bid - 1; Call >= 0; Call-- )
-			{
+		/// <summary>
+		/// The lowest level at which a strain could be bid at the call Before.
+		/// </summary>
+		int LowestLevel( char Strain, int Before )
+		{
+			int Call;
+
+			for ( Call = Before - 1; Call >= 0; Call-- )
 				if ( IsBid( Calls[ Call ] ) )
-				{
-					Lowest = Level( Calls[ Call ] );
-					if ( StrainRanks.IndexOf( Calls[ Bid ][ 1 ] ) <= StrainRanks.IndexOf( Calls[ Call ][ 1 ] ) )
-						Lowest++;
-					break;
-				}
-			}
-			return Level( Calls[ Bid ] ) > Lowest;
+					return Level( Calls[ Call ] ) + ( StrainRanks.IndexOf( Strain ) <= StrainRanks.IndexOf( Calls[ Call ][ 1 ] ) ? 1 : 0 );
+			return 1;
+		}
+
+		/// <summary>
+		/// The hand columns of the four seats, in the order of Player_s.
+		/// </summary>
+		string[] SeatHandColumnNames()
+		{
+			return new string[] { OpenersHandColumnName, DirectHandColumnName, RespondersHandColumnName, FourthHandColumnName };
 		}
 
 		/// <summary>

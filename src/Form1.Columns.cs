@@ -26,14 +26,6 @@ namespace HandSelection
 		}
 
 		/// <summary>
-		/// The hand columns of the four seats, in the order of Player_s.
-		/// </summary>
-		string[] SeatHandColumnNames()
-		{
-			return new string[] { OpenersHandColumnName, DirectHandColumnName, RespondersHandColumnName, FourthHandColumnName };
-		}
-
-		/// <summary>
 		/// Adds a column for each seat's hand, named after it with Suffix: Value of the hand, or
 		/// empty where it cannot be read.
 		/// </summary>
