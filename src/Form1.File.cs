@@ -98,21 +98,29 @@ namespace HandSelection
 			File.WriteAllLines( ConfigFileName, SavedParameters() );
 		}
 
-		void OpenCSVFile( object sender, EventArgs e )
+		/// <summary>
+		/// Asks for a .csv file in the remembered folder, under the remembered name, and remembers
+		/// the choice; false when the user cancels.
+		/// </summary>
+		bool ChooseFile( FileDialog Dialog )
 		{
-			if ( !SaveChangesFirst() )
-				return;
-			using ( OpenFileDialog Dialog = new OpenFileDialog() )
+			using ( Dialog )
 			{
 				Dialog.InitialDirectory = RaysCSVFileFolder;
 				Dialog.FileName = RaysCSVFile;
 				Dialog.Filter = "CSV files (*.csv)|*.csv|All files (*.*)|*.*";
 				if ( Dialog.ShowDialog() != DialogResult.OK )
-					return;
+					return false;
 				RaysCSVFileFolder = Path.GetDirectoryName( Dialog.FileName );
 				RaysCSVFile = Path.GetFileName( Dialog.FileName );
+				return true;
 			}
-			LoadCSVFile();
+		}
+
+		void OpenCSVFile( object sender, EventArgs e )
+		{
+			if ( SaveChangesFirst() && ChooseFile( new OpenFileDialog() ) )
+				LoadCSVFile();
 		}
 
 		void Reopen( object sender, EventArgs e )
@@ -232,16 +240,8 @@ namespace HandSelection
 
 		void SaveCSVFileClick( object sender, EventArgs e )
 		{
-			using ( SaveFileDialog Dialog = new SaveFileDialog() )
-			{
-				Dialog.InitialDirectory = RaysCSVFileFolder;
-				Dialog.FileName = RaysCSVFile;
-				Dialog.Filter = "CSV files (*.csv)|*.csv|All files (*.*)|*.*";
-				if ( Dialog.ShowDialog() != DialogResult.OK )
-					return;
-				RaysCSVFileFolder = Path.GetDirectoryName( Dialog.FileName );
-				RaysCSVFile = Path.GetFileName( Dialog.FileName );
-			}
+			if ( !ChooseFile( new SaveFileDialog() ) )
+				return;
 			WriteCSVFile( Path.Combine( RaysCSVFileFolder, RaysCSVFile ) );
 			Changed = false;
 		}

@@ -151,6 +151,7 @@ namespace HandSelection
 		void DeleteRows( object sender, EventArgs e )
 		{
 			List<Control> Lines = new List<Control>();
+			FlowLayoutPanel LinePanel;
 			bool[] Delete;
 			int Line, Row;
 			bool AnyLineUsed = false;
@@ -165,8 +166,13 @@ namespace HandSelection
 				TestEH( ExtraCriteria[ Line ].ColumnNameComboBox, EventArgs.Empty );
 				ExtraCriteria[ Line ].Value1ComboBox.Text = ExtraCriteria[ Line ].Value1String.Replace( "<null>", "" );
 				ExtraCriteria[ Line ].Value2ComboBox.Text = ExtraCriteria[ Line ].Value2String.Replace( "<null>", "" );
-				Lines.AddRange( new Control[] { ExtraCriteria[ Line ].NameLabel, ExtraCriteria[ Line ].ColumnNameComboBox,
-				                	ExtraCriteria[ Line ].Value1ComboBox, ExtraCriteria[ Line ].OrLabel, ExtraCriteria[ Line ].Value2ComboBox } );
+				// Each line keeps its five controls together on one row of the dialog.
+				LinePanel = new FlowLayoutPanel();
+				LinePanel.AutoSize = true;
+				LinePanel.WrapContents = false;
+				Lines.Add( LinePanel );
+				LinePanel.Controls.AddRange( new Control[] { ExtraCriteria[ Line ].NameLabel, ExtraCriteria[ Line ].ColumnNameComboBox,
+				                                 	ExtraCriteria[ Line ].Value1ComboBox, ExtraCriteria[ Line ].OrLabel, ExtraCriteria[ Line ].Value2ComboBox } );
 			}
 			if ( !ShowOptions( "Delete Rows in which each column holds one of its values", Lines.ToArray() ) )
 				return;
