@@ -74,7 +74,7 @@ namespace HandSelection
 		}
 
 		/// <summary>
-		/// Offers to save unsaved changes; false when the user cancels.
+		/// Offers to save unsaved changes; false when the user cancels, here or in the save dialog.
 		/// </summary>
 		bool SaveChangesFirst()
 		{
@@ -85,7 +85,7 @@ namespace HandSelection
 			Answer = MessageBox.Show( "The data has changed. Save it first?", VersionText, MessageBoxButtons.YesNoCancel );
 			if ( Answer == DialogResult.Yes )
 				SaveCSVFileClick( this, EventArgs.Empty );
-			return Answer != DialogResult.Cancel;
+			return Answer == DialogResult.No || Answer == DialogResult.Yes && !Changed;
 		}
 
 		void ApplicationClosing( object sender, FormClosingEventArgs e )
