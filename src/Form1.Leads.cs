@@ -157,7 +157,7 @@ namespace HandSelection
 			                	SingletonWasLed = Holding( LeaderHand, LeadSuit ).Length == 1 && LeadSuit != Contract[ 1 ];
 			                	foreach ( char Suit in Suits )
 			                		if ( Suit != Contract[ 1 ] && Holding( LeaderHand, Suit ).Length == 1
-			                		    && ( SingletonLedDontCare.Checked || SingletonLedYes.Checked == ( SingletonWasLed && Suit == LeadSuit ) )
+			                		    && ( SingletonLedDontCare.Checked || ( SingletonLedYes.Checked ? SingletonWasLed && Suit == LeadSuit : !SingletonWasLed ) )
 			                		    && ( SingletonLedPartnerHasAceDontCare.Checked || PartnerHand != null
 			                		        && SingletonLedPartnerHasAceYes.Checked == ( Holding( PartnerHand, Suit ).IndexOf( 'A' ) >= 0 ) ) )
 			                			return true;
@@ -274,7 +274,7 @@ namespace HandSelection
 			                                                            	FourthSuitIsArtificial } ) )
 				return;
 			foreach ( Control Box in ContraindicatedHitGroupBox.Controls )
-				AnyHit |= ( ( CheckBox ) Box ).Checked;
+				AnyHit |= Box != ContraindicatedRaysNextRequest && ( ( CheckBox ) Box ).Checked;
 			Delete = new bool[ CSVData.Rows.Count ];
 			Reason = new string[ CSVData.Rows.Count ];
 			for ( Row = 0; Row < Delete.Length; Row++ )

@@ -110,6 +110,9 @@ namespace HandSelection.Tests
 					Run.Click( "Leads/Other Leads/Contraindicated Leads", "Consider Any Lead", Hits[ Hit ], "!" + Hits[ ( Hit + Hits.Length - 1 ) % Hits.Length ] );
 					Assert.AreEqual( Hit.ToString(), Run.Column( "Board" ), Hits[ Hit ] );
 				}
+				Run.Load( "boards.csv", Csv );
+				Run.Click( "Leads/Other Leads/Contraindicated Leads", "Consider Any Lead", "!QJx to Axxxx", "Quinn's next request" );
+				Assert.AreEqual( Hits.Length, Run.Grid.Rows.Count );
 			}
 		}
 	}
