@@ -76,10 +76,12 @@ namespace HandSelection
 				KeepRowsThatFit( delegate( int Row )
 				                {
 				                	int Call;
+				                	Player_s Declaring;
 				                	if ( Contract( Row ) == "" || Level( Contract( Row ) ) < 6 || !ReadAuction( Row ) )
 				                		return false;
+				                	Declaring = Declarer();
 				                	for ( Call = OpeningCall; Call < Calls.Length; Call++ )
-				                		if ( ( int ) SeatOf( Call ) % 2 == ( int ) SeatOf( LastBid() ) % 2 && ( Calls[ Call ] == "4N" || IsBid( Calls[ Call ] ) && Level( Calls[ Call ] ) == 5 ) )
+				                		if ( SameSide( SeatOf( Call ), Declaring ) && ( Calls[ Call ] == "4N" || IsBid( Calls[ Call ] ) && Level( Calls[ Call ] ) == 5 ) )
 				                			return true;
 				                	return false;
 				                } );
@@ -91,10 +93,12 @@ namespace HandSelection
 				KeepRowsThatFit( delegate( int Row )
 				                {
 				                	int Call;
+				                	Player_s Declaring;
 				                	if ( Contract( Row ) == "" || Level( Contract( Row ) ) != 5 || !ReadAuction( Row ) )
 				                		return false;
+				                	Declaring = Declarer();
 				                	for ( Call = OpeningCall; Call < Calls.Length; Call++ )
-				                		if ( ( int ) SeatOf( Call ) % 2 != ( int ) SeatOf( LastBid() ) % 2 && IsBid( Calls[ Call ] ) && Level( Calls[ Call ] ) > 3 )
+				                		if ( !SameSide( SeatOf( Call ), Declaring ) && IsBid( Calls[ Call ] ) && Level( Calls[ Call ] ) > 3 )
 				                			return false;
 				                	return true;
 				                } );

@@ -216,14 +216,14 @@ namespace HandSelection
 		}
 
 		/// <summary>
-		/// Whether Seat raised Suit (bid it after his partner).
+		/// Whether any seat of Seats raised Suit (bid it after his partner).
 		/// </summary>
-		bool RaisedSuit( Player_s Seat, char Suit )
+		bool RaisedSuit( char Suit, params Player_s[] Seats )
 		{
 			int Call;
 
 			for ( Call = OpeningCall; Call < Calls.Length; Call++ )
-				if ( SeatOf( Call ) == Seat && IsRaise( Call ) && Calls[ Call ][ 1 ] == Suit )
+				if ( Array.IndexOf( Seats, SeatOf( Call ) ) >= 0 && IsRaise( Call ) && Calls[ Call ][ 1 ] == Suit )
 					return true;
 			return false;
 		}
@@ -244,6 +244,14 @@ namespace HandSelection
 		Player_s SeatOf( int Call )
 		{
 			return ( Player_s ) ( ( ( Call - OpeningCall ) % 4 + 4 ) % 4 );
+		}
+
+		/// <summary>
+		/// Whether two seats are partners (or the same seat).
+		/// </summary>
+		bool SameSide( Player_s One, Player_s Two )
+		{
+			return ( int ) One % 2 == ( int ) Two % 2;
 		}
 
 		Player_s PartnerOf( Player_s Seat )
@@ -386,12 +394,12 @@ namespace HandSelection
 		/// </summary>
 		string AuctionContract()
 		{
-			string Contract = Calls[ LastBid() ];
-			int Call;
+			int Last = LastBid(), Call;
+			string Contract = Calls[ Last ];
 
-			for ( Call = LastBid() + 1; Call < Calls.Length; Call++ )
+			for ( Call = Last + 1; Call < Calls.Length; Call++ )
 				if ( Calls[ Call ] != "P" )
-					Contract = Calls[ LastBid() ] + Calls[ Call ];
+					Contract = Calls[ Last ] + Calls[ Call ];
 			return Contract;
 		}
 
@@ -400,11 +408,10 @@ namespace HandSelection
 		/// </summary>
 		Player_s Declarer()
 		{
-			int Call;
+			int Last = LastBid(), Call;
 
 			for ( Call = OpeningCall; ; Call++ )
-				if ( IsBid( Calls[ Call ] ) && Calls[ Call ][ 1 ] == Calls[ LastBid() ][ 1 ]
-				    && ( int ) SeatOf( Call ) % 2 == ( int ) SeatOf( LastBid() ) % 2 )
+				if ( IsBid( Calls[ Call ] ) && Calls[ Call ][ 1 ] == Calls[ Last ][ 1 ] && SameSide( SeatOf( Call ), SeatOf( Last ) ) )
 					return SeatOf( Call );
 		}
 

@@ -10,11 +10,19 @@ namespace HandSelection
 	public partial class Form1 : Form
 	{
 		/// <summary>
+		/// Whether any box of a group is checked.
+		/// </summary>
+		bool AnyChecked( params CheckBox[] Group )
+		{
+			return Array.Exists( Group, delegate( CheckBox Box ) { return Box.Checked; } );
+		}
+
+		/// <summary>
 		/// Whether Box is checked, or no box of its group is (which leaves the condition open).
 		/// </summary>
 		bool CheckedOrOpen( CheckBox Box, params CheckBox[] Group )
 		{
-			return Box.Checked || !Array.Exists( Group, delegate( CheckBox Other ) { return Other.Checked; } );
+			return Box.Checked || !AnyChecked( Group );
 		}
 
 		/// <summary>
@@ -45,15 +53,15 @@ namespace HandSelection
 		/// </summary>
 		bool UnderleadHonorSuitFits( char Suit )
 		{
-			string Leader = Holding( LeaderHand, Suit );
+			string Leader = Holding( LeaderHand, Suit ), TopCards = TopHolding( Leader );
 			CheckBox[] Lengths = { USHLeadersSuitLength2, USHLeadersSuitLength3, USHLeadersSuitLength4, USHLeadersSuitLength5, USHLeadersSuitLength6orMore };
 			CheckBox[] PartnersLengths = { USHPartnersSuitLengthVoid, USHPartnersSuitLengthSingleton, USHPartnersSuitLengthTwoOrMore };
-			CheckBox Top = Array.Find( TopHoldingBoxes(), delegate( CheckBox Box ) { return Box.Text == TopHolding( Leader ); } );
+			CheckBox Top = Array.Find( TopHoldingBoxes(), delegate( CheckBox Box ) { return Box.Text == TopCards; } );
 
-			if ( Top == null || !Top.Checked || !( Leader.Length < 2 ? CheckedOrOpen( new CheckBox(), Lengths )
+			if ( Top == null || !Top.Checked || !( Leader.Length < 2 ? !AnyChecked( Lengths )
 			                                      : CheckedOrOpen( Lengths[ Math.Min( Leader.Length, 6 ) - 2 ], Lengths ) ) )
 				return false;
-			if ( Array.Exists( PartnersLengths, delegate( CheckBox Box ) { return Box.Checked; } )
+			if ( AnyChecked( PartnersLengths )
 			    && ( PartnerHand == null || !PartnersLengths[ Math.Min( Holding( PartnerHand, Suit ).Length, 2 ) ].Checked ) )
 				return false;
 			if ( Suit != LeadSuit )
@@ -76,7 +84,7 @@ namespace HandSelection
 			if ( !ShowOptions( "Underlead Honor", new Control[] { USHTopHonorCardsGroupBox, USHLeadersSuitLength, USHContract,
 			                                                      	USHTrumpLeads, USHLeadersSuitHit, USHPartnersSuitLength, USHCardLed } ) )
 				return;
-			if ( !Array.Exists( TopHoldingBoxes(), delegate( CheckBox Box ) { return Box.Checked; } ) )
+			if ( !AnyChecked( TopHoldingBoxes() ) )
 			{
 				MessageBox.Show( "Please pick at least one holding: nothing was deleted.", VersionText );
 				return;
@@ -130,7 +138,7 @@ namespace HandSelection
 		{
 			if ( !FileIsLoaded() || !ShowOptions( "The Moon", new Control[] { SingletonLeads, AceLeads, AceOrKingLeadsFromAK } ) )
 				return;
-			if ( !SingletonLeads.Checked && !AceLeads.Checked && !AceOrKingLeadsFromAK.Checked )
+			if ( !AnyChecked( SingletonLeads, AceLeads, AceOrKingLeadsFromAK ) )
 			{
 				MessageBox.Show( "No kind of lead was checked: nothing was deleted.", VersionText );
 				return;
@@ -195,27 +203,27 @@ namespace HandSelection
 		/// </summary>
 		ContraindicatedReason_e? ContraindicatedReason()
 		{
-			Player_s Leader = LeftHandOpponent( Declarer() ), Partner = PartnerOf( Leader ), Opponent = PartnerOf( Declarer() );
+			Player_s Declarer = this.Declarer(), Leader = LeftHandOpponent( Declarer ), Partner = PartnerOf( Leader ), Dummy = PartnerOf( Declarer );
 
 			if ( ContraindicatedSuitBidByOpponents.Checked || ContraindicatedSuitBidOrImpliedByOpponents.Checked )
 			{
-				if ( BidSuit( Declarer(), LeadSuit, false ) || BidSuit( Opponent, LeadSuit, false ) )
+				if ( BidSuit( Declarer, LeadSuit, false ) || BidSuit( Dummy, LeadSuit, false ) )
 					return ContraindicatedReason_e.BidByOpp;
-				if ( ContraindicatedSuitBidOrImpliedByOpponents.Checked && ( BidSuit( Declarer(), LeadSuit, true ) || BidSuit( Opponent, LeadSuit, true ) ) )
+				if ( ContraindicatedSuitBidOrImpliedByOpponents.Checked && ( BidSuit( Declarer, LeadSuit, true ) || BidSuit( Dummy, LeadSuit, true ) ) )
 					return ContraindicatedReason_e.ImpliedByOpp;
 			}
 			if ( ContraindicatedSuitNotBidByPartner.Checked && !BidSuit( Partner, LeadSuit, false ) && BidAnotherSuit( Partner, LeadSuit, false ) )
 				return ContraindicatedReason_e.NotBidByPart;
 			if ( ContraindicatedSuitNotBidOrImpliedByPartner.Checked && !BidSuit( Partner, LeadSuit, true ) && BidAnotherSuit( Partner, LeadSuit, true ) )
 				return ContraindicatedReason_e.NotBidOrImplied;
-			if ( ContraindicatedSuitBidByPartnerNotRaised.Checked && BidSuit( Partner, LeadSuit, false ) && !RaisedSuit( Leader, LeadSuit ) )
+			if ( ContraindicatedSuitBidByPartnerNotRaised.Checked && BidSuit( Partner, LeadSuit, false ) && !RaisedSuit( LeadSuit, Leader ) )
 				return ContraindicatedReason_e.PartnerBidNotRaised;
 			if ( ContraindicatedSuitBidOrImpliedByPartner.Checked && BidSuit( Partner, LeadSuit, true ) )
 				return ContraindicatedReason_e.PartnerBidOrImplied;
-			if ( ContraindicatedSuitNotByBothOnLeadersSide.Checked && !RaisedSuit( Leader, LeadSuit ) && !RaisedSuit( Partner, LeadSuit )
-			    && Array.Exists( Suits.ToCharArray(), delegate( char Other ) { return RaisedSuit( Leader, Other ) || RaisedSuit( Partner, Other ); } ) )
+			if ( ContraindicatedSuitNotByBothOnLeadersSide.Checked && !RaisedSuit( LeadSuit, Leader, Partner )
+			    && Array.Exists( Suits.ToCharArray(), delegate( char Other ) { return RaisedSuit( Other, Leader, Partner ); } ) )
 				return ContraindicatedReason_e.NotBidAndRaised;
-			if ( ContraindicatedSuitLedWasBidByBothOnLeadersSide.Checked && ( RaisedSuit( Leader, LeadSuit ) || RaisedSuit( Partner, LeadSuit ) ) )
+			if ( ContraindicatedSuitLedWasBidByBothOnLeadersSide.Checked && RaisedSuit( LeadSuit, Leader, Partner ) )
 				return ContraindicatedReason_e.BidAndRaised;
 			if ( ContraindicatedMichaels.Checked && MichaelsCueBid() || ContraindicatedAnyLead.Checked )
 				return ContraindicatedReason_e.Undetermined;
@@ -308,7 +316,7 @@ namespace HandSelection
 			                		return false;
 			                	return LeadPosition >= 2 && CheckedOrOpen( LeadPosition == 2 ? LeadLow3rd : LeadPosition == 3 ? LeadLow4th : LeadLow5thPlus,
 			                	                                          LeadLow3rd, LeadLow4th, LeadLow5thPlus )
-			                		|| LeadPosition < 2 && !LeadLow3rd.Checked && !LeadLow4th.Checked && !LeadLow5thPlus.Checked;
+			                		|| LeadPosition < 2 && !AnyChecked( LeadLow3rd, LeadLow4th, LeadLow5thPlus );
 			                } );
 		}
 
@@ -318,7 +326,7 @@ namespace HandSelection
 		bool NormalLead( int Row )
 		{
 			string Contract = this.Contract( Row ), Leader, Partner;
-			Player_s LeadingSeat, Partners;
+			Player_s Declarer, LeadingSeat, Partners;
 			int Longest = 0, Card;
 			bool Touching = false;
 
@@ -343,17 +351,17 @@ namespace HandSelection
 				return true;
 			if ( !ReadAuction( Row ) )
 				return false;
-			LeadingSeat = LeftHandOpponent( Declarer() );
+			Declarer = this.Declarer();
+			LeadingSeat = LeftHandOpponent( Declarer );
 			Partners = PartnerOf( LeadingSeat );
-			if ( WishListLeadSuitBidOrRaisedByPartner.Checked && ( BidSuit( Partners, LeadSuit, false ) || RaisedSuit( Partners, LeadSuit ) )
+			if ( WishListLeadSuitBidOrRaisedByPartner.Checked && ( BidSuit( Partners, LeadSuit, false ) || RaisedSuit( LeadSuit, Partners ) )
 			    || WishListLeadSuitImpliedByPartner.Checked && BidSuit( Partners, LeadSuit, false )
-			    && !RaisedSuit( Player_s.Opener, LeadSuit ) && !RaisedSuit( Player_s.DirectSeat, LeadSuit )
-			    && !RaisedSuit( Player_s.Responder, LeadSuit ) && !RaisedSuit( Player_s.FourthHand, LeadSuit )
+			    && !RaisedSuit( LeadSuit, Player_s.Opener, Player_s.DirectSeat, Player_s.Responder, Player_s.FourthHand )
 			    || WishListTrump.Checked && Contract != "" && Contract[ 1 ] == LeadSuit
 			    && !SuitBidBy( LeadSuit, Calls.Length, LeadingSeat, Partners ) )
 				return true;
 			if ( !WishListLongestSuitNotBidByOpponents.Checked || PartnerHand == null
-			    || SuitBidBy( LeadSuit, Calls.Length, Declarer(), PartnerOf( Declarer() ) ) )
+			    || SuitBidBy( LeadSuit, Calls.Length, Declarer, PartnerOf( Declarer ) ) )
 				return false;
 			foreach ( char Suit in Suits )
 				Longest = Math.Max( Longest, Holding( LeaderHand, Suit ).Length + Holding( PartnerHand, Suit ).Length );
@@ -362,19 +370,13 @@ namespace HandSelection
 
 		void RaysWishListClick( object sender, EventArgs e )
 		{
-			bool[] Delete;
-			int Row;
-
 			if ( !FileIsLoaded() || !ShowOptions( "Remove Normal Leads", new Control[] { WishListLeadSuitBidOrRaisedByPartner,
 			                                                                             	WishListLeadSuitImpliedByPartner, WishListLeaderAndPartnerHaveNonConsecutiveHonors,
 			                                                                             	WishListNonConsequentialLeads, WishListLongestSuitNotBidByOpponents, WishListTrump,
 			                                                                             	WishListSingleton, WishListInteriorSequenceQJ, WishListInteriorSequenceT,
 			                                                                             	WishListHonorLeadAKQ, WishListNoTrumpContract, WishListHonorLeadJ } ) )
 				return;
-			Delete = new bool[ CSVData.Rows.Count ];
-			for ( Row = 0; Row < Delete.Length; Row++ )
-				Delete[ Row ] = NormalLead( Row );
-			DeleteMarkedRows( Delete );
+			DeleteRowsThatFit( NormalLead );
 		}
 	}
 }

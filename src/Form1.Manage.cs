@@ -60,21 +60,37 @@ namespace HandSelection
 		}
 
 		/// <summary>
-		/// Keeps the rows that fit a search's rule (DeleteMarkedRows does the rest).
+		/// Deletes the rows that fit a search's rule (DeleteMarkedRows does the rest).
 		/// </summary>
-		void KeepRowsThatFit( Predicate<int> Fits )
+		void DeleteRowsThatFit( Predicate<int> Fits )
 		{
 			bool[] Delete = new bool[ CSVData.Rows.Count ];
 			int Row;
 
 			for ( Row = 0; Row < Delete.Length; Row++ )
-				Delete[ Row ] = !Fits( Row );
+				Delete[ Row ] = Fits( Row );
 			DeleteMarkedRows( Delete );
+		}
+
+		/// <summary>
+		/// Keeps the rows that fit a search's rule.
+		/// </summary>
+		void KeepRowsThatFit( Predicate<int> Fits )
+		{
+			DeleteRowsThatFit( delegate( int Row ) { return !Fits( Row ); } );
 		}
 
 		void CountRows( object sender, EventArgs e )
 		{
 			MessageBox.Show( "The grid holds " + CSVData.Rows.Count + " rows.", VersionText );
+		}
+
+		/// <summary>
+		/// The columns that name the players: N, S, E and W.
+		/// </summary>
+		string[] PlayerNameColumnNames()
+		{
+			return new string[] { NorthColumnName, SouthColumnName, EastColumnName, WestColumnName };
 		}
 
 		/// <summary>
@@ -84,7 +100,7 @@ namespace HandSelection
 		void FillPossiblePlayers()
 		{
 			List<string> Names = new List<string>();
-			string[] Seats = { NorthColumnName, SouthColumnName, EastColumnName, WestColumnName };
+			string[] Seats = PlayerNameColumnNames();
 			int Row, Seat;
 
 			for ( Row = 0; Row < CSVData.Rows.Count; Row++ )
@@ -101,15 +117,22 @@ namespace HandSelection
 		}
 
 		/// <summary>
-		/// Remembers the possible players' names; true when one of them is named in one of the
-		/// row's columns Seats.
+		/// Remembers the names chosen in the possible-player boxes; false when none was chosen.
+		/// </summary>
+		bool RememberPossiblePlayers()
+		{
+			PossiblePlayerNameOne = PossiblePlayerOneComboBox.Text.Trim();
+			PossiblePlayerNameTwo = PossiblePlayerTwoComboBox.Text.Trim();
+			return PossiblePlayerNameOne != "" || PossiblePlayerNameTwo != "";
+		}
+
+		/// <summary>
+		/// Whether a remembered possible player is named in one of the row's columns Seats.
 		/// </summary>
 		bool PossiblePlayerPlayed( int Row, string[] Seats )
 		{
 			int Seat;
 
-			PossiblePlayerNameOne = PossiblePlayerOneComboBox.Text.Trim();
-			PossiblePlayerNameTwo = PossiblePlayerTwoComboBox.Text.Trim();
 			for ( Seat = 0; Seat < Seats.Length; Seat++ )
 				if ( Cell( Row, Seats[ Seat ] ) != "" && ( Cell( Row, Seats[ Seat ] ) == PossiblePlayerNameOne
 				                                          || Cell( Row, Seats[ Seat ] ) == PossiblePlayerNameTwo ) )
@@ -119,7 +142,7 @@ namespace HandSelection
 
 		void FindPlayer( object sender, EventArgs e )
 		{
-			string[] Seats = { NorthColumnName, SouthColumnName, EastColumnName, WestColumnName };
+			string[] Seats = PlayerNameColumnNames();
 
 			if ( !FileIsLoaded() )
 				return;
@@ -132,6 +155,7 @@ namespace HandSelection
 				MessageBox.Show( "No player's name was chosen: nothing was deleted.", VersionText );
 				return;
 			}
+			RememberPossiblePlayers();
 			KeepRowsThatFit( delegate( int Row ) { return PossiblePlayerPlayed( Row, Seats ); } );
 		}
 
@@ -152,8 +176,7 @@ namespace HandSelection
 		{
 			List<Control> Lines = new List<Control>();
 			FlowLayoutPanel LinePanel;
-			bool[] Delete;
-			int Line, Row;
+			int Line;
 			bool AnyLineUsed = false;
 
 			if ( !FileIsLoaded() )
@@ -188,18 +211,17 @@ namespace HandSelection
 				MessageBox.Show( "No column was chosen: nothing was deleted.", VersionText );
 				return;
 			}
-			Delete = new bool[ CSVData.Rows.Count ];
-			for ( Row = 0; Row < Delete.Length; Row++ )
-			{
-				Delete[ Row ] = true;
-				for ( Line = 0; Line < ExtraCriteria.Length; Line++ )
-					if ( ExtraCriteria[ Line ].Use
-					    && Cell( Row, ExtraCriteria[ Line ].SelectedColumnNameString ) != ExtraCriteria[ Line ].Value1String
-					    && ( ExtraCriteria[ Line ].Value2String == ""
-					        || Cell( Row, ExtraCriteria[ Line ].SelectedColumnNameString ) != ExtraCriteria[ Line ].Value2String ) )
-						Delete[ Row ] = false;
-			}
-			DeleteMarkedRows( Delete );
+			DeleteRowsThatFit( delegate( int Row )
+			                  {
+			                  	int Criterion;
+			                  	for ( Criterion = 0; Criterion < ExtraCriteria.Length; Criterion++ )
+			                  		if ( ExtraCriteria[ Criterion ].Use
+			                  		    && Cell( Row, ExtraCriteria[ Criterion ].SelectedColumnNameString ) != ExtraCriteria[ Criterion ].Value1String
+			                  		    && ( ExtraCriteria[ Criterion ].Value2String == ""
+			                  		        || Cell( Row, ExtraCriteria[ Criterion ].SelectedColumnNameString ) != ExtraCriteria[ Criterion ].Value2String ) )
+			                  			return false;
+			                  	return true;
+			                  } );
 		}
 
 		/// <summary>
@@ -363,9 +385,7 @@ namespace HandSelection
 
 		void OtherCommonCasesClick( object sender, EventArgs e )
 		{
-			bool[] Delete;
 			bool AnyPlayer;
-			int Row;
 			string[] KeyColumn;
 
 			if ( !FileIsLoaded() )
@@ -384,16 +404,14 @@ namespace HandSelection
 				MessageBox.Show( "No case was chosen: nothing was deleted.", VersionText );
 				return;
 			}
-			PossiblePlayerNameOne = PossiblePlayerOneComboBox.Text.Trim();
-			PossiblePlayerNameTwo = PossiblePlayerTwoComboBox.Text.Trim();
-			AnyPlayer = PossiblePlayerNameOne == "" && PossiblePlayerNameTwo == "";
+			AnyPlayer = !RememberPossiblePlayers();
 			KeyColumn = new string[] { Rebid1NTWithSingletonAndPartnerDoesNotRebid6CardSuitRadioButton.Checked
 				|| Normal1NTRebidAndPartnerBids3OfA5CardMajorSuitRadioButton.Checked ? OpeningBidderPlayerColumnName : DeclarersNameColumnName };
-			Delete = new bool[ CSVData.Rows.Count ];
-			for ( Row = 0; Row < Delete.Length; Row++ )
-				Delete[ Row ] = SuperfluousCase( Row ) && ( AnyPlayer || PossiblePlayerPlayed( Row, KeyColumn ) )
-					|| ExplanatoryColumnNonBlankCheckBox.Checked && Cell( Row, ExplanatoryColumnName ) != "";
-			DeleteMarkedRows( Delete );
+			DeleteRowsThatFit( delegate( int Row )
+			                  {
+			                  	return SuperfluousCase( Row ) && ( AnyPlayer || PossiblePlayerPlayed( Row, KeyColumn ) )
+			                  		|| ExplanatoryColumnNonBlankCheckBox.Checked && Cell( Row, ExplanatoryColumnName ) != "";
+			                  } );
 		}
 
 		void FixContractBasedOnBiddingClick( object sender, EventArgs e )
