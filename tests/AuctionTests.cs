@@ -23,50 +23,41 @@ namespace HandSelection.Tests
 			"12,1H-X-2H-P-P-3C-P-P-P," + Opener + ",AK2.32.KQJ2.Q432," + Responder + ",\n" +
 			"13,1H-X-2H-P-P-3C-P-P-P," + Opener + ",AK.32.KQJ2.Q5432," + Responder + ",\n";
 
-		static string Keeps( string Item, params string[] Settings )
-		{
-			using ( Driver Run = new Driver( Boards ) )
-			{
-				Run.Click( "Bidding/" + Item, Settings );
-				return Run.Column( "Board" );
-			}
-		}
-
 		[Test]
 		public void RequestsOfOctober23FollowPassedHandsAndOpenersLength()
 		{
-			Assert.AreEqual( "7 8", Keeps( "Requests of October 23, 2024", "Is Responder A Passed Hand?/No", "4+" ) );
-			Assert.AreEqual( "9 10", Keeps( "Requests of October 23, 2024", "Is Responder A Passed Hand?/Yes", "4+" ) );
+			Assert.AreEqual( "7 8", Driver.Keeps( Boards, "Bidding/Requests of October 23, 2024", "Is Responder A Passed Hand?/No", "4+" ) );
+			Assert.AreEqual( "9 10", Driver.Keeps( Boards, "Bidding/Requests of October 23, 2024", "Is Responder A Passed Hand?/Yes", "4+" ) );
 		}
 
 		[Test]
 		public void ShortSuitOvercallsAsFirstBid()
 		{
-			Assert.AreEqual( "6 12", Keeps( "Short Suit Overcalls as First Bid" ) );
+			Assert.AreEqual( "6 12", Driver.Keeps( Boards, "Bidding/Short Suit Overcalls as First Bid" ) );
 		}
 
 		[Test]
 		public void DidNotOvercallA4CardSuitWhenPartnerHadSupport()
 		{
-			Assert.AreEqual( "0", Keeps( "Did not overcall 4-card suit when partner had support (suit had to be bid at 2 or 3 level)" ) );
+			Assert.AreEqual( "0", Driver.Keeps( Boards, "Bidding/Did not overcall 4-card suit when partner had support (suit had to be bid at 2 or 3 level)" ) );
 		}
 
 		[Test]
 		public void DoubledThenFirstToBidA4CardSuit()
 		{
-			Assert.AreEqual( "12", Keeps( "Doubled Then First To Bid a 4-Card Suit at 2+ Level" ) );
+			Assert.AreEqual( "12", Driver.Keeps( Boards, "Bidding/Doubled Then First To Bid a 4-Card Suit at 2+ Level" ) );
 		}
 
 		[Test]
 		public void EachSuspectBidRuleWithJumpsSplintersPassedHandsAndOpponentsBids()
 		{
-			Assert.AreEqual( "0", Keeps( "Suspect Bids", "Opener at 1-level passed a non-jump suit response by an unpassed partner" ) );
-			Assert.AreEqual( "3", Keeps( "Suspect Bids", "Responder made a 1-level bid with less than 6 HCP and no Ace" ) );
-			Assert.AreEqual( "4 5", Keeps( "Suspect Bids", "Opener raised a 1-level major suit response with 3 or less cards (with passing opponents)" ) );
-			Assert.AreEqual( "5", Keeps( "Suspect Bids", "Same as above, limiting opening bid to a minor suit" ) );
-			Assert.AreEqual( "7 9 10", Keeps( "Suspect Bids", "Responder can be a passed or unpassed hand" ) );
-			Assert.AreEqual( "7", Keeps( "Suspect Bids", "Responder must be an unpassed hand" ) );
-			Assert.AreEqual( "7 10", Keeps( "Suspect Bids", "Same as above, but pass after a passed hand is OK" ) );
+			Assert.AreEqual( "0", Driver.Keeps( Boards, "Bidding/Suspect Bids", "Opener at 1-level passed a non-jump suit response by an unpassed partner" ) );
+			Assert.AreEqual( "3", Driver.Keeps( Boards, "Bidding/Suspect Bids", "Responder made a 1-level bid with less than 6 HCP and no Ace" ) );
+			Assert.AreEqual( "4 5", Driver.Keeps( Boards, "Bidding/Suspect Bids", "Opener raised a 1-level major suit response with 3 or less cards (with passing opponents)" ) );
+			Assert.AreEqual( "5", Driver.Keeps( Boards, "Bidding/Suspect Bids", "Same as above, limiting opening bid to a minor suit" ) );
+			Assert.AreEqual( "7 9 10", Driver.Keeps( Boards, "Bidding/Suspect Bids", "Responder can be a passed or unpassed hand" ) );
+			Assert.AreEqual( "7", Driver.Keeps( Boards, "Bidding/Suspect Bids", "Responder must be an unpassed hand" ) );
+			Assert.AreEqual( "7 10", Driver.Keeps( Boards, "Bidding/Suspect Bids", "Same as above, but pass after a passed hand is OK" ) );
 		}
 	}
 }

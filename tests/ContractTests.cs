@@ -18,38 +18,29 @@ namespace HandSelection.Tests
 			"8,6S,1S-P-4S-5C-6S-P-P-P,,,,\n" +
 			"9,4H,1H-P-4H-P-P-P,,,AKQ2.AKQ2.A2.K32,J32.T32.K432.J32\n";
 
-		static string Keeps( string Item, params string[] Settings )
-		{
-			using ( Driver Run = new Driver( Boards ) )
-			{
-				Run.Click( "Bidding/" + Item, Settings );
-				return Run.Column( "Board" );
-			}
-		}
-
 		[Test]
 		public void CombinedTrumpSuitLessThan7Cards()
 		{
-			Assert.AreEqual( "1", Keeps( "Combined Trump Suit Less Than 7 Cards" ) );
+			Assert.AreEqual( "1", Driver.Keeps( Boards, "Bidding/Combined Trump Suit Less Than 7 Cards" ) );
 		}
 
 		[Test]
 		public void FourCardMajorSuitOpening()
 		{
-			Assert.AreEqual( "0", Keeps( "Four Card Major Suit Opening" ) );
+			Assert.AreEqual( "0", Driver.Keeps( Boards, "Bidding/Four Card Major Suit Opening" ) );
 		}
 
 		[Test]
 		public void NoGameWith25HCPCounts3NAnd4SAsGame()
 		{
-			Assert.AreEqual( "1", Keeps( "Underbids/No Game Bid with 25+ HCP" ) );
+			Assert.AreEqual( "1", Driver.Keeps( Boards, "Bidding/Underbids/No Game Bid with 25+ HCP" ) );
 		}
 
 		[Test]
 		public void NoSlamUsesTheCountInTheBoxAndRefusesAWord()
 		{
-			Assert.AreEqual( "", Keeps( "Underbids/No Slam Bid with 32+ HCP" ) );
-			Assert.AreEqual( "9", Keeps( "Underbids/No Slam Bid with 32+ HCP", "32=30" ) );
+			Assert.AreEqual( "", Driver.Keeps( Boards, "Bidding/Underbids/No Slam Bid with 32+ HCP" ) );
+			Assert.AreEqual( "9", Driver.Keeps( Boards, "Bidding/Underbids/No Slam Bid with 32+ HCP", "32=30" ) );
 			using ( Driver Run = new Driver( Boards ) )
 			{
 				Run.Click( "Bidding/Underbids/No Slam Bid with 32+ HCP", "32=many" );
@@ -61,20 +52,20 @@ namespace HandSelection.Tests
 		[Test]
 		public void MinorContractWithEqualOrLongerMajor()
 		{
-			Assert.AreEqual( "6 7", Keeps( "Minor Contract With Equal Or Longer Major" ) );
-			Assert.AreEqual( "7", Keeps( "Minor Contract With Equal Or Longer Major", "Major's Length is Longer" ) );
+			Assert.AreEqual( "6 7", Driver.Keeps( Boards, "Bidding/Minor Contract With Equal Or Longer Major" ) );
+			Assert.AreEqual( "7", Driver.Keeps( Boards, "Bidding/Minor Contract With Equal Or Longer Major", "Major's Length is Longer" ) );
 		}
 
 		[Test]
 		public void SlamWith4NTOr5LevelBidByTheDeclaringSide()
 		{
-			Assert.AreEqual( "4 5", Keeps( "Slam with 4NT or 5-level bid" ) );
+			Assert.AreEqual( "4 5", Driver.Keeps( Boards, "Bidding/Slam with 4NT or 5-level bid" ) );
 		}
 
 		[Test]
 		public void FiveLevelContractsNotForced()
 		{
-			Assert.AreEqual( "7", Keeps( "Five Level Contracts, Not Forced" ) );
+			Assert.AreEqual( "7", Driver.Keeps( Boards, "Bidding/Five Level Contracts, Not Forced" ) );
 		}
 	}
 }

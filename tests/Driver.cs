@@ -95,6 +95,19 @@ namespace HandSelection.Tests
 			Options.Clear();
 		}
 
+		/// <summary>
+		/// Starts the program on Boards, clicks the menu item at MenuPath with the given Form2
+		/// settings, and answers the Board column of the rows left.
+		/// </summary>
+		public static string Keeps( string Boards, string MenuPath, params string[] Settings )
+		{
+			using ( Driver Run = new Driver( Boards ) )
+			{
+				Run.Click( MenuPath, Settings );
+				return Run.Column( "Board" );
+			}
+		}
+
 		/// <summary>The cells of a column, top to bottom, joined by spaces.</summary>
 		public string Column( string Name )
 		{
