@@ -1094,13 +1094,14 @@ namespace HandSelection
 			WantsResponderToBeAnUnpassedHand.Location = new System.Drawing.Point(20, 20);
 			WantsResponderToBeAPassedHand.Text = "Yes";
 			WantsResponderToBeAPassedHand.AutoSize = true;
-			WantsResponderToBeAPassedHand.Location = new System.Drawing.Point(80, 20);
+			WantsResponderToBeAPassedHand.Location = new System.Drawing.Point(20, 45);
 			WantsResponderToBeAPassedHand.ForeColor = IsResponderAnUnpassedHand.ForeColor;
 			DontCareIfResponderIsAnUnpassedHand.Text = "Don't Care";
 			DontCareIfResponderIsAnUnpassedHand.AutoSize = true;
-			DontCareIfResponderIsAnUnpassedHand.Location = new System.Drawing.Point(140, 20);
+			DontCareIfResponderIsAnUnpassedHand.Location = new System.Drawing.Point(20, 70);
 			DontCareIfResponderIsAnUnpassedHand.ForeColor = IsResponderAnUnpassedHand.ForeColor;
 			DontCareIfResponderIsAnUnpassedHand.Checked = true;
+			IsResponderAnUnpassedHand.Size = new System.Drawing.Size(300, 100);
 			IsResponderAnUnpassedHand.Controls.AddRange(new System.Windows.Forms.Control[] {
 			                                            	WantsResponderToBeAnUnpassedHand, WantsResponderToBeAPassedHand, DontCareIfResponderIsAnUnpassedHand});
 
@@ -1117,14 +1118,15 @@ namespace HandSelection
 			OpenersLengthInRespondersSuit4.Font = this.Font;
 			OpenersLengthInRespondersSuit4.AutoSize = true;
 			OpenersLengthInRespondersSuit4.ForeColor = OpenersLengthInRespondersSuit.ForeColor;
-			OpenersLengthInRespondersSuit4.Location = new System.Drawing.Point(80, 20);
+			OpenersLengthInRespondersSuit4.Location = new System.Drawing.Point(20, 45);
 			OpenersLengthInRespondersSuit4.Text = "4+";
 			OpenersLengthInRespondersSuitAny.Font = this.Font;
 			OpenersLengthInRespondersSuitAny.AutoSize = true;
 			OpenersLengthInRespondersSuitAny.ForeColor = OpenersLengthInRespondersSuit.ForeColor;
-			OpenersLengthInRespondersSuitAny.Location = new System.Drawing.Point(140, 20);
+			OpenersLengthInRespondersSuitAny.Location = new System.Drawing.Point(20, 70);
 			OpenersLengthInRespondersSuitAny.Text = "Any";
 			OpenersLengthInRespondersSuitAny.Checked = true;
+			OpenersLengthInRespondersSuit.Size = new System.Drawing.Size(300, 100);
 			OpenersLengthInRespondersSuit.Controls.AddRange(new System.Windows.Forms.Control[] {
 			                                                	OpenersLengthInRespondersSuit3, OpenersLengthInRespondersSuit4, OpenersLengthInRespondersSuitAny});
 			OpenersPointCount.Font = this.Font;

@@ -216,14 +216,16 @@ namespace HandSelection
 		}
 
 		/// <summary>
-		/// Whether any seat of Seats raised Suit (bid it after his partner).
+		/// Whether any seat of Seats raised Suit (bid it after his partner), where partner's bid
+		/// counts as bidding it (not a 4th suit set aside by ReadAuction).
 		/// </summary>
 		bool RaisedSuit( char Suit, params Player_s[] Seats )
 		{
 			int Call;
 
 			for ( Call = OpeningCall; Call < Calls.Length; Call++ )
-				if ( Array.IndexOf( Seats, SeatOf( Call ) ) >= 0 && IsRaise( Call ) && Calls[ Call ][ 1 ] == Suit )
+				if ( Array.IndexOf( Seats, SeatOf( Call ) ) >= 0 && IsRaise( Call ) && Calls[ Call ][ 1 ] == Suit
+				    && BidSuit( PartnerOf( SeatOf( Call ) ), Suit, false ) )
 					return true;
 			return false;
 		}
@@ -495,11 +497,8 @@ namespace HandSelection
 		/// </summary>
 		bool IsHit()
 		{
-			string Leader = Holding( LeaderHand, LeadSuit ), Partner;
+			string Leader = Holding( LeaderHand, LeadSuit ), Partner = Holding( PartnerHand, LeadSuit );
 
-			if ( PartnerHand == null )
-				return false;
-			Partner = Holding( PartnerHand, LeadSuit );
 			return Partner.Length == 0
 				|| Partner.Length == 1 && ( LeadCard() == 'A' || LeadCard() == 'K' && Leader.StartsWith( "AK" ) )
 				|| "AKQJ".IndexOf( Leader[ 0 ] ) >= 0 && Partner.IndexOf( CardOrder[ CardOrder.IndexOf( Leader[ 0 ] ) + 1 ] ) >= 0;

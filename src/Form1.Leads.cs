@@ -95,7 +95,8 @@ namespace HandSelection
 			                	if ( Contract == "" || !ReadLead( Row )
 			                	    || !CheckedOrOpen( Contract[ 1 ] == 'N' ? USHContractNT : USHContractSuit, USHContractNT, USHContractSuit ) )
 			                		return false;
-			                	if ( USHLeadersSuitHitYes.Checked != USHLeadersSuitHitNo.Checked && IsHit() != USHLeadersSuitHitYes.Checked )
+			                	if ( USHLeadersSuitHitYes.Checked != USHLeadersSuitHitNo.Checked
+			                	    && ( PartnerHand == null || IsHit() != USHLeadersSuitHitYes.Checked ) )
 			                		return false;
 			                	foreach ( char Suit in Suits )
 			                		if ( CheckedOrOpen( Suit == Contract[ 1 ] ? USHTrumpLeadsCheckBox : USHNonTrumpLeadsCheckBox,
@@ -255,7 +256,7 @@ namespace HandSelection
 				|| ContraindicatedHitNonHonorToPartnersKQ.Checked && CardOrder.IndexOf( Card ) > CardOrder.IndexOf( 'T' ) && Partner.Contains( "KQ" )
 				|| ContraindicatedHitAnythingToPartnersAJx.Checked && Leader.Length >= 2 && Partner.Length >= 3 && TopHolding( Partner ) == "AJ"
 				|| ContraindicatedHitAnythingToPartnersAQx.Checked && Leader.Length >= 2 && Partner.Length >= 3 && TopHolding( Partner ) == "AQ"
-				|| ContraindicatedHitAxxToJxx.Checked && Axx && Partner.Length >= 3 && TopHolding( Partner ) == "Jx"
+				|| ContraindicatedHitAxxToJxx.Checked && Axx && Partner.Length >= 3 && Partner[ 0 ] == 'J'
 				|| ContraindicatedHitAxxToDoubleton.Checked && Axx && Partner.Length == 2
 				|| ContraindicatedHitQJxToAxx.Checked && Leader.Length == 3 && Leader.StartsWith( "QJ" ) && Partner.Length >= 5 && Partner[ 0 ] == 'A';
 		}

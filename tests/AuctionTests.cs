@@ -1,4 +1,5 @@
 using System;
+using System.Windows.Forms;
 using NUnit.Framework;
 
 namespace HandSelection.Tests
@@ -28,6 +29,15 @@ namespace HandSelection.Tests
 		{
 			Assert.AreEqual( "7 8", Driver.Keeps( Boards, "Bidding/Requests of October 23, 2024", "Is Responder A Passed Hand?/No", "4+" ) );
 			Assert.AreEqual( "9 10", Driver.Keeps( Boards, "Bidding/Requests of October 23, 2024", "Is Responder A Passed Hand?/Yes", "4+" ) );
+			using ( Driver Run = new Driver( Boards ) )
+				foreach ( string Name in new string[] { "IsResponderAnUnpassedHand", "OpenersLengthInRespondersSuit" } )
+				{
+					GroupBox Group = ( GroupBox ) Run.Get( Name );
+					Assert.Less( TextRenderer.MeasureText( Group.Text, Group.Font ).Width, Group.Width, Group.Text );
+					foreach ( Control One in Group.Controls )
+						foreach ( Control Two in Group.Controls )
+							Assert.IsTrue( One == Two ? Group.ClientRectangle.Contains( One.Bounds ) : !One.Bounds.IntersectsWith( Two.Bounds ), One.Text );
+				}
 		}
 
 		[Test]

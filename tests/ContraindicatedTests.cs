@@ -85,6 +85,14 @@ namespace HandSelection.Tests
 				Run.Click( "Leads/Other Leads/Contraindicated Leads", "Consider Any Lead", "Ignore when opening bid was NT", "Ignore NT Contracts",
 				           "Ignore if lead is a singleton", "Ignore top card lead from AK or KQ" );
 				Assert.AreEqual( "H4 S5", Run.Column( "OL" ) );
+				foreach ( bool Artificial in new bool[] { true, false } )
+					foreach ( string Button in new string[] { "Bid and raised by leader's side", "Not bid and raised by leader's side" } )
+					{
+						Run.Load( "fourth.csv", "Con,Bidding,OL,Leader Hand,Third Hand\n4S,1C-P-1H-P-1S-P-2D-P-3D-P-3N-4S-P-P-P,DA,K52.A3.A2.AQJ532,Q3.KQJ84.KJ43.K4\n"
+						         + "4S,1C-P-1H-P-1S-P-2D-P-3D-P-3N-4S-P-P-P,HA,K52.A3.A2.AQJ532,Q3.KQJ84.KJ43.K4\n" );
+						Run.Click( "Leads/Other Leads/Contraindicated Leads", Button, ( Artificial ? "" : "!" ) + "4th Suit Bid By Same Side is Artificial" );
+						Assert.AreEqual( Artificial ? "" : Button.StartsWith( "Bid" ) ? "DA" : "HA", Run.Column( "OL" ), Button );
+					}
 			}
 		}
 
@@ -95,7 +103,7 @@ namespace HandSelection.Tests
 				"Ace from Ax[x] to king", "Kx[x] to ace", "Kx[x] to queen", "Qx[x] to King", "Non-honor to AK[x]", "Non-honor to KQ[x]",
 				"Any doubleton or longer to AJx[x]", "Any doubleton or longer to AQx[x]", "Axx[x] to Jxx[x]", "Axx[x] to any doubleton", "QJx to Axxxx" };
 			string[] Leads = { "S2 K52 ", "SA A52 7", "S5 AQ5 7", "SA AQ5 K74", "SA A85 K74", "S5 K85 A74", "S5 K85 Q74", "S5 Q85 K74",
-				"S5 985 AK4", "S5 985 KQ4", "S5 85 AJ4", "S5 85 AQ4", "S5 A85 J74", "S5 A85 74", "S5 QJ5 A7432" };
+				"S5 985 AK4", "S5 985 KQ4", "S5 85 AJ4", "S5 85 AQ4", "S5 A85 JT4", "S5 A85 74", "S5 QJ5 A7432" };
 			string Csv = "Board,Con,Bidding,OL,Leader Hand,Third Hand\n";
 			int Hit;
 

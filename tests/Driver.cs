@@ -67,6 +67,11 @@ namespace HandSelection.Tests
 			typeof( Form1 ).GetField( Field, BindingFlags.Instance | BindingFlags.NonPublic ).SetValue( Form, Value );
 		}
 
+		public object Get( string Field )
+		{
+			return typeof( Form1 ).GetField( Field, BindingFlags.Instance | BindingFlags.NonPublic ).GetValue( Form );
+		}
+
 		public object Call( string Method, params object[] Arguments )
 		{
 			return typeof( Form1 ).GetMethod( Method, BindingFlags.Instance | BindingFlags.NonPublic ).Invoke( Form, Arguments );

@@ -12,7 +12,8 @@ namespace HandSelection.Tests
 			"4H,SA,AK5.84.J972.Q863,Q2.T9.KQ53.AJ942\n" +
 			"2S,HJ,84.KJT9.A83.7652,93.8.KQJ2.AQT843\n" +
 			"4S,C2,Q2.KJ4.T93.J8652,AK3.Q.K8652.KT94\n" +
-			"5D,H8,KQ2.8.9743.A9842,AJ5.T52.QJ2.KQJ6\n";
+			"5D,H8,KQ2.8.9743.A9842,AJ5.T52.QJ2.KQJ6\n" +
+			"3N,S4,K84.Q73.J52.T962,\n";
 
 		[Test]
 		public void UnderleadHonorKeepsTheBoardsOfTheCheckedHoldingsAndHits()
@@ -25,10 +26,13 @@ namespace HandSelection.Tests
 				Assert.AreEqual( "H3", Run.Column( "OL" ) );
 				Run.Load( "boards.csv", Boards );
 				Run.Click( "Leads/Leads from Honors/Underlead Honor", "AQ", "Contract/NT" );
-				Assert.AreEqual( "H3 D2", Run.Column( "OL" ) );
+				Assert.AreEqual( "H3 D2 S4", Run.Column( "OL" ) );
 				Run.Load( "boards.csv", Boards );
 				Run.Click( "Leads/Leads from Honors/Underlead Honor", "Opening lead was a hit/Yes" );
 				Assert.AreEqual( "D2", Run.Column( "OL" ) );
+				Run.Load( "boards.csv", Boards );
+				Run.Click( "Leads/Leads from Honors/Underlead Honor", "!Opening lead was a hit/Yes", "Opening lead was a hit/No" );
+				Assert.AreEqual( "H3", Run.Column( "OL" ) );
 			}
 		}
 
