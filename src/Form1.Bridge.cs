@@ -216,16 +216,14 @@ namespace HandSelection
 		}
 
 		/// <summary>
-		/// Whether any seat of Seats raised Suit (bid it after his partner), where partner's bid
-		/// counts as bidding it (not a 4th suit set aside by ReadAuction).
+		/// Whether any seat of Seats raised Suit (bid it after his partner).
 		/// </summary>
 		bool RaisedSuit( char Suit, params Player_s[] Seats )
 		{
 			int Call;
 
 			for ( Call = OpeningCall; Call < Calls.Length; Call++ )
-				if ( Array.IndexOf( Seats, SeatOf( Call ) ) >= 0 && IsRaise( Call ) && Calls[ Call ][ 1 ] == Suit
-				    && BidSuit( PartnerOf( SeatOf( Call ) ), Suit, false ) )
+				if ( Array.IndexOf( Seats, SeatOf( Call ) ) >= 0 && IsRaise( Call ) && Calls[ Call ][ 1 ] == Suit )
 					return true;
 			return false;
 		}
@@ -335,11 +333,13 @@ namespace HandSelection
 		}
 
 		/// <summary>
-		/// A raise: a bid of a suit that the bidder's partner bid before him.
+		/// A raise: a bid of a suit that the bidder's partner bid before him, where partner's bid
+		/// counts as bidding it (not a 4th suit set aside by ReadAuction).
 		/// </summary>
 		bool IsRaise( int Bid )
 		{
-			return IsSuitBid( Calls[ Bid ] ) && SuitBidBy( Calls[ Bid ][ 1 ], Bid, PartnerOf( SeatOf( Bid ) ) );
+			return IsSuitBid( Calls[ Bid ] ) && SuitBidBy( Calls[ Bid ][ 1 ], Bid, PartnerOf( SeatOf( Bid ) ) )
+				&& BidSuit( PartnerOf( SeatOf( Bid ) ), Calls[ Bid ][ 1 ], false );
 		}
 
 		/// <summary>
