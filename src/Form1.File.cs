@@ -25,7 +25,7 @@ namespace HandSelection
 		/// <summary>
 		/// Points RaysCSVFileFolder at a folder that exists.
 		/// </summary>
-		void SetCVSLocation()
+		void SetCSVLocation()
 		{
 			if ( !Directory.Exists( RaysCSVFileFolder ) )
 				RaysCSVFileFolder = Environment.GetFolderPath( Environment.SpecialFolder.Personal );

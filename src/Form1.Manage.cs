@@ -186,7 +186,7 @@ namespace HandSelection
 				ExtraCriteria[ Line ].ColumnNameComboBox.Items.Clear();
 				ExtraCriteria[ Line ].ColumnNameComboBox.Items.AddRange( GridColumnNames( CSVData.Columns.Count ) );
 				ExtraCriteria[ Line ].ColumnNameComboBox.Text = ExtraCriteria[ Line ].SelectedColumnNameString.Replace( "<null>", "" );
-				TestEH( ExtraCriteria[ Line ].ColumnNameComboBox, EventArgs.Empty );
+				ColumnNameComboBoxLeave( ExtraCriteria[ Line ].ColumnNameComboBox, EventArgs.Empty );
 				ExtraCriteria[ Line ].Value1ComboBox.Text = ExtraCriteria[ Line ].Value1String.Replace( "<null>", "" );
 				ExtraCriteria[ Line ].Value2ComboBox.Text = ExtraCriteria[ Line ].Value2String.Replace( "<null>", "" );
 				// Each line keeps its five controls together on one row of the dialog.
@@ -228,7 +228,7 @@ namespace HandSelection
 		/// Leaving a column box fills its line's value boxes with the column's distinct values and
 		/// marks the line used when it names a column.
 		/// </summary>
-		void TestEH( object sender, EventArgs e )
+		void ColumnNameComboBoxLeave( object sender, EventArgs e )
 		{
 			List<string> Values = new List<string>();
 			int Line, Row;

@@ -9,7 +9,8 @@ namespace HandSelection
 	using System.IO;
 
 	/// <summary>
-	/// Description of Form1.Design.
+	/// The definitions that every part shares, the options controls that the searches show in
+	/// Form2, and the constructor that builds them and wires the menu items.
 	/// </summary>
 	public partial class Form1 : Form
 	{
@@ -363,7 +364,7 @@ namespace HandSelection
 
 		string RespondersPointCountColumnNameString = "";
 		
-		ToolTip tp = new ToolTip();
+		ToolTip ToolTips = new ToolTip();
 
 		public Form1()
 		{
@@ -395,7 +396,7 @@ namespace HandSelection
 			VersionText = "Quinn's Program Release " + CurrentVersion.Substring(0, i);
 			this.Text = VersionText;
 			this.Resize += new System.EventHandler(this.ThisResize);
-			SetCVSLocation();
+			SetCSVLocation();
 			// Path.Combine is handed a single string that already contains the backslash, so it
 			// adds no separator of its own. The file ends up directly under the user's Personal
 			// (Documents) folder.
@@ -1218,8 +1219,8 @@ namespace HandSelection
 			{
 				ExtraCriteria[i].Use = false;
 				ExtraCriteria[i].ColumnNameComboBox = new System.Windows.Forms.ComboBox();
-				// Every column-name combo box shares the TestEH handler on Leave.
-				ExtraCriteria[i].ColumnNameComboBox.Leave += new EventHandler(this.TestEH);
+				// Every column-name combo box shares the one Leave handler.
+				ExtraCriteria[i].ColumnNameComboBox.Leave += new EventHandler(this.ColumnNameComboBoxLeave);
 				ExtraCriteria[i].SelectedColumnNameString = "";
 				ExtraCriteria[i].Value1ComboBox = new System.Windows.Forms.ComboBox();
 				ExtraCriteria[i].Value2ComboBox = new System.Windows.Forms.ComboBox();
@@ -1258,12 +1259,12 @@ namespace HandSelection
 			// stored values therefore override the defaults set above.
 			LoadSavedParameters();
 
-			tp.IsBalloon = true;
-			tp.ShowAlways = true;
+			ToolTips.IsBalloon = true;
+			ToolTips.ShowAlways = true;
 			// 15000 ms keeps each tooltip on screen for 15 seconds.
-			tp.AutoPopDelay = 15000;
-			tp.SetToolTip( ContraindicatedMichaels, "In case you are wondering why this is here, I put it in to help me debug the code" );
-			tp.SetToolTip( USHLeadersSuitHit, "Hit is any lead to partner's void, A (or K from AK) to partner's singleton, " +
+			ToolTips.AutoPopDelay = 15000;
+			ToolTips.SetToolTip( ContraindicatedMichaels, "In case you are wondering why this is here, I put it in to help me debug the code" );
+			ToolTips.SetToolTip( USHLeadersSuitHit, "Hit is any lead to partner's void, A (or K from AK) to partner's singleton, " +
 				"or a lead when partner has a lower touching honor" );
 			
 		} // end public Form1() constructor
