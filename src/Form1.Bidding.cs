@@ -188,7 +188,7 @@ namespace HandSelection
 				                	if ( !ReadAuction( Row ) )
 				                		return false;
 				                	for ( Double = OpeningCall; Double < Calls.Length; Double++ )
-				                		for ( Call = Double + 4; Calls[ Double ] == "X" && Call < Calls.Length; Call += 4 )
+				                		for ( Call = Double + ( int ) Player_s.Count; Calls[ Double ] == "X" && Call < Calls.Length; Call += ( int ) Player_s.Count )
 				                			if ( IsSuitBid( Calls[ Call ] ) && Level( Calls[ Call ] ) >= 2 && FirstToBid( Call ) && SeatHand( Row, SeatOf( Call ) ) != null
 				                			    && Holding( SeatHand( Row, SeatOf( Call ) ), Calls[ Call ][ 1 ] ).Length == 4 )
 				                				return true;

@@ -243,7 +243,7 @@ namespace HandSelection
 		/// </summary>
 		Player_s SeatOf( int Call )
 		{
-			return ( Player_s ) ( ( ( Call - OpeningCall ) % 4 + 4 ) % 4 );
+			return ( Player_s ) ( ( ( Call - OpeningCall ) % ( int ) Player_s.Count + ( int ) Player_s.Count ) % ( int ) Player_s.Count );
 		}
 
 		/// <summary>
@@ -256,7 +256,7 @@ namespace HandSelection
 
 		Player_s PartnerOf( Player_s Seat )
 		{
-			return ( Player_s ) ( ( ( int ) Seat + 2 ) % 4 );
+			return ( Player_s ) ( ( ( int ) Seat + 2 ) % ( int ) Player_s.Count );
 		}
 
 		/// <summary>
@@ -264,7 +264,7 @@ namespace HandSelection
 		/// </summary>
 		Player_s LeftHandOpponent( Player_s Seat )
 		{
-			return ( Player_s ) ( ( ( int ) Seat + 1 ) % 4 );
+			return ( Player_s ) ( ( ( int ) Seat + 1 ) % ( int ) Player_s.Count );
 		}
 
 		/// <summary>

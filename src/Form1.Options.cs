@@ -91,15 +91,13 @@ namespace HandSelection
 		};
 
 		/// <summary>
-		/// ExtraCriteria holds five entries, matching the loop in the constructor that fills it.
-		/// Both sizes must change together.
+		/// The lines of Delete Rows, which the constructor fills.
 		/// </summary>
-		Form1.ExtraCriteria_s[] ExtraCriteria = new ExtraCriteria_s[5];
+		ExtraCriteria_s[] ExtraCriteria = new ExtraCriteria_s[ ( int ) Defines_e.ExtraCriteria ];
 		/// <summary>
-		/// Players holds four entries, one per seat. The constructor loop over Player_s.Count fills
-		/// SuitsBid for each, so this size must be at least that count.
+		/// One entry per seat; the constructor allocates SuitsBid for each.
 		/// </summary>
-		Players_s[] Players = new Players_s[4];
+		Players_s[] Players = new Players_s[ ( int ) Player_s.Count ];
 		string RaysCSVFile = "*.csv";
 		string RaysCSVFileFolder = @"C:\";
 		
@@ -1215,7 +1213,7 @@ namespace HandSelection
 			// *****************************************
 			// Define the "5 Extra Criteria" stuff.
 			// *****************************************
-			for ( i = 0; i < 5; i++ )
+			for ( i = 0; i < ( int ) Defines_e.ExtraCriteria; i++ )
 			{
 				ExtraCriteria[i].Use = false;
 				ExtraCriteria[i].ColumnNameComboBox = new System.Windows.Forms.ComboBox();
