@@ -655,9 +655,6 @@ namespace HandSelection
 			// 
 			USHTopHonorCardsGroupBox.Text = "Top Cards In Leader's Suit";
 			USHTopHonorCardsGroupBox.ForeColor = System.Drawing.Color.Blue;
-			USHTopHonorCardsGroupBoxAK.Font =  this.Font;
-			// AutoSize is set after the fonts, so each control's size follows the font it was
-			// given.
 			this.USHTopHonorCardsGroupBoxAK.Font = this.USHTopHonorCardsGroupBoxAQ.Font 
 				= this.USHTopHonorCardsGroupBoxAKQ.Font = this.USHTopHonorCardsGroupBoxKQJ.Font 
 				= this.USHTopHonorCardsGroupBoxQJT.Font = this.USHTopHonorCardsGroupBoxQJ.Font 
@@ -669,21 +666,8 @@ namespace HandSelection
 				= this.Font;
 
 			USHTopHonorCardsGroupBoxKQ.Font = this.Font;
-			USHTopHonorCardsGroupBoxAKQ.Font = this.Font;
-			USHTopHonorCardsGroupBoxKQJ.Font = this.Font;
-			USHTopHonorCardsGroupBoxQJT.Font = this.Font;
-			USHTopHonorCardsGroupBoxQJ.Font = this.Font;
-			USHTopHonorCardsGroupBoxJT9.Font = this.Font;
-			USHTopHonorCardsGroupBoxKJ.Font = this.Font;
-			USHTopHonorCardsGroupBoxAJ.Font = this.Font;
-			USHTopHonorCardsGroupBoxKJ.Font = this.Font;
-			USHTopHonorCardsGroupBoxAJ.Font = this.Font;
-			USHTopHonorCardsGroupBoxAx.Font =this.Font;
-			USHTopHonorCardsGroupBoxKx.Font = this.Font;
-			USHTopHonorCardsGroupBoxQx.Font = this.Font;
-			USHTopHonorCardsGroupBoxJx.Font = this.Font;
-			USHTopHonorCardsGroupBoxAJ.Font = this.Font;
-			// Every honour checkbox starts unchecked. The user has to pick at least one holding.
+			// AutoSize is set after the fonts, so each control's size follows the font it was
+			// given.
 			this.USHTopHonorCardsGroupBoxAK.AutoSize = this.USHTopHonorCardsGroupBoxAQ.AutoSize 
 				= this.USHTopHonorCardsGroupBoxKQ.AutoSize
 				= this.USHTopHonorCardsGroupBoxAKQ.AutoSize = this.USHTopHonorCardsGroupBoxKQJ.AutoSize 
@@ -707,8 +691,7 @@ namespace HandSelection
 			USHTopHonorCardsGroupBoxJx.Text = "Jx";
 			USHTopHonorCardsGroupBoxAJ.Text = "AJ";
 			USHTopHonorCardsGroupBoxKJ.Text = "KJ";
-			// Those same checkboxes are laid out in four columns, one per top card (A, K, Q, J),
-			// 70 pixels apart.
+			// Every honour checkbox starts unchecked. The user has to pick at least one holding.
 			USHTopHonorCardsGroupBoxAx.Checked = USHTopHonorCardsGroupBoxAKQ.Checked = USHTopHonorCardsGroupBoxAK.Checked
 				= USHTopHonorCardsGroupBoxAQ.Checked = USHTopHonorCardsGroupBoxAJ.Checked
 				= USHTopHonorCardsGroupBoxKx.Checked = USHTopHonorCardsGroupBoxKQJ.Checked
@@ -717,6 +700,8 @@ namespace HandSelection
 				= USHTopHonorCardsGroupBoxQJ.Checked = USHTopHonorCardsGroupBoxJx.Checked
 				= USHTopHonorCardsGroupBoxJT9.Checked = false;
 			USHTopHonorCardsGroupBox.MouseClick += new MouseEventHandler(this.USHTopHonorCardsGroupBoxMouseClick);
+			// The checkboxes are laid out in four columns, one per top card (A, K, Q, J),
+			// 70 pixels apart.
 			USHTopHonorCardsGroupBoxAx.Location = new System.Drawing.Point(20, 30);
 			USHTopHonorCardsGroupBoxAKQ.Location = new System.Drawing.Point(20, 50);
 			USHTopHonorCardsGroupBoxAK.Location = new System.Drawing.Point(20, 70);
@@ -771,8 +756,7 @@ namespace HandSelection
 			USHLeadersSuitLength.Location = new System.Drawing.Point(USHTopHonorCardsGroupBox.Location.X + 20 +
 			                                                         USHTopHonorCardsGroupBox.Width, USHTopHonorCardsGroupBox.Location.Y);
 			
-			// USHTopHonorCardsGroupBox.AutoSize is set to true again here, which has no effect.
-			USHLeadersSuitLength2.AutoSize = USHLeadersSuitLength3.AutoSize = USHTopHonorCardsGroupBox.AutoSize
+			USHLeadersSuitLength2.AutoSize = USHLeadersSuitLength3.AutoSize
 				= USHLeadersSuitLength4.AutoSize
 				= USHLeadersSuitLength5.AutoSize = USHLeadersSuitLength6orMore.AutoSize = true;
 			// 
@@ -802,10 +786,8 @@ namespace HandSelection
 			USHPartnersSuitLengthSingleton.Location = new System.Drawing.Point(20, 50);
 			USHPartnersSuitLengthTwoOrMore.Location = new System.Drawing.Point(20, 70);
 			USHPartnersSuitLengthAnyHoldingWithNextHighestCard.Location = new System.Drawing.Point(170, 60);
-			// USHPartnersSuitLengthVoid appears twice in this chain.
-			// USHPartnersSuitLengthAnyHoldingWithNextHighestCard gets no AutoSize here.
 			USHPartnersSuitLengthVoid.AutoSize = USHPartnersSuitLengthSingleton.AutoSize 
-				= USHPartnersSuitLengthVoid.AutoSize = USHPartnersSuitLengthTwoOrMore.AutoSize = true;   
+				= USHPartnersSuitLengthTwoOrMore.AutoSize = true;   
 			// 
 			// USHPartnersSuitLength
 			// 
