@@ -1201,7 +1201,6 @@ namespace HandSelection
 				ExtraCriteria[i].ColumnNameComboBox = new System.Windows.Forms.ComboBox();
 				// Every column-name combo box shares the one Leave handler.
 				ExtraCriteria[i].ColumnNameComboBox.Leave += new EventHandler(this.ColumnNameComboBoxLeave);
-				ExtraCriteria[i].SelectedColumnNameString = "";
 				ExtraCriteria[i].Value1ComboBox = new System.Windows.Forms.ComboBox();
 				ExtraCriteria[i].Value2ComboBox = new System.Windows.Forms.ComboBox();
 				ExtraCriteria[i].NameLabel = new System.Windows.Forms.Label();
@@ -1210,8 +1209,7 @@ namespace HandSelection
 				ExtraCriteria[i].OrLabel = new System.Windows.Forms.Label();
 				ExtraCriteria[i].OrLabel.Text = "or";
 				ExtraCriteria[i].OrLabel.AutoSize = true;
-				// All three strings start as "<null>". This overwrites the empty
-				// SelectedColumnNameString set a few lines above.
+				// All three strings start as "<null>".
 				ExtraCriteria[i].Value2String = ExtraCriteria[i].Value1String
 					= ExtraCriteria[i].SelectedColumnNameString = "<null>";
 			}

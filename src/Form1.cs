@@ -34,18 +34,17 @@ namespace HandSelection
 		/// </summary>
 		string CSVLine;										 // Next line of the .csv file to use
 		/// <summary>
-		/// A bare file name with no folder, so it resolves against the process's current directory
-		/// rather than the executable's folder.
+		/// The constructor puts the settings file in the Personal folder, as QuinnsData.txt.
 		/// </summary>
 		string ConfigFileName = "HandSelectionConfig.csv";
 		/// <summary>
-		/// Also a relative name, resolved against the current directory like the configuration
-		/// file.
+		/// The file that Open Data in Excel writes; the constructor puts it in the Personal folder,
+		/// as QuinnsLazy.csv.
 		/// </summary>
 		string RaysLazyFileName = "AllRaysData.csv";
 		/// <summary>
-		/// The ".cs" extension is not the ".csv" used by the other file names; any code that looks
-		/// for this file must use this exact name.
+		/// The columns that Delete Columns deleted last; the constructor puts the file in the
+		/// Personal folder, as ColumnSaveData.txt.
 		/// </summary>
 		string ColumnSaveFileName = "Saved.cs";
 		string VersionText = "Version 3.39";
