@@ -28,8 +28,8 @@ namespace HandSelection
 
 		
 		/// <summary>
-		/// Describes a column name (typed into InputedColumnName TextBox), possible alternate value, and it's type 
-		/// (entered into one of these Combuc's), and an alernate value, typed into one  of these textboxes.
+		/// Describes a column name (typed into ColumnNameComboBox), possible alternate value, and it's type 
+		/// (entered into one of these ComboBoxes), and an alernate value, typed into one  of these textboxes.
 		/// </summary>
 		struct ExtraCriteria_s
 		{
@@ -138,7 +138,7 @@ namespace HandSelection
 		string DummyHandColumnName = "Dummy Hand";
 		// This column is not an exact duplication of ExplanatoryColumnName. Sometimes the ExplanatoryColumnName column will not have
 		// a reason for a lead being a "hit". But at least some of the time it will have a reason for a lead being contraindicated. If this
-		// column has been adde dby the RequestContraindicatedOrHitOption option, it will have a reason why (if any) why the lead
+		// column has been added by Contraindicated Leads' Create Reasons Column option, it will have a reason why (if any) why the lead
 		// was a contraindicated or a "hit".
 		string ContraindicatedReasonColumnName = "Reason";
 		/// <summary>
@@ -357,7 +357,7 @@ namespace HandSelection
 		ComboBox PossiblePlayerTwoComboBox = new ComboBox();
 		string PossiblePlayerNameOne = "";
 		string PossiblePlayerNameTwo = "";
-		///The value of the selectedindex needs to be transferred back and forth between a ComboLBox and a 
+		///The value of the selectedindex needs to be transferred back and forth between a ComboBox and a 
 		/// string before it is printed, for example.
 
 		string RespondersPointCountColumnNameString = "";
