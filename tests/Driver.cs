@@ -25,8 +25,6 @@ namespace HandSelection.Tests
 		/// Nth control after the one before it); "Cancel" cancels the dialog.
 		/// </summary>
 		public Queue<string[]> Options = new Queue<string[]>();
-		/// <summary>The texts of the controls that the last Form2 showed.</summary>
-		public List<string> Shown = new List<string>();
 		public static string Folder = Path.Combine( Path.GetTempPath(), "HandSelectionTests" );
 		Timer Answerer = new Timer();
 
@@ -135,8 +133,6 @@ namespace HandSelection.Tests
 				if ( Open is Form2 && Open.Visible )
 				{
 					string[] Settings = Options.Count > 0 ? Options.Dequeue() : new string[ 0 ];
-					Shown.Clear();
-					Collect( Open );
 					foreach ( string Setting in Settings )
 						if ( Setting != "Cancel" )
 							Apply( Open, Setting );
@@ -151,15 +147,6 @@ namespace HandSelection.Tests
 					Open.DialogResult = Replies.Count > 0 ? Replies.Dequeue() : DialogResult.OK;
 					return;
 				}
-			}
-		}
-
-		void Collect( Control Parent )
-		{
-			foreach ( Control Child in Parent.Controls )
-			{
-				Shown.Add( Child.Text );
-				Collect( Child );
 			}
 		}
 
